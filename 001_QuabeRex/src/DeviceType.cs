@@ -1,0 +1,12 @@
+namespace QuabeRex
+{
+    /// <summary>
+    /// NotSelected is zero, so a default-initialised field reads as no device chosen.
+    /// </summary>
+    public enum DeviceType
+    {
+        NotSelected = 0,
+        ECOBOX = 1,
+        BelretroSLM = 2
+    }
+}
