@@ -7,6 +7,6 @@ namespace QuabeRex
     {
         NotSelected = 0,
         ECOBOX = 1,
-        BelretroSLM = 2
+        LumiboxSLM = 2
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Energy_Saving_Calculator;
 
 namespace QuabeRex
 {

@@ -263,8 +263,10 @@ namespace QuabeRex
                     pdfDocument.Pages[0].Height = pdfDocument.Pages[0].Height + 30;
                     PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(pdfDocument.Pages[0]);
 
-                    PdfSharp.Drawing.XImage img = PdfSharp.Drawing.XImage.FromGdiPlusImage(bm); // XBitmap z Image
-                    gfx.DrawImage(img, 5, 115);
+                    System.IO.MemoryStream pngStream = new System.IO.MemoryStream();
+                    bm.Save(pngStream, System.Drawing.Imaging.ImageFormat.Png);
+                    PdfSharp.Drawing.XImage img = PdfSharp.Drawing.XImage.FromStream(pngStream); // XBitmap z Image
+                    gfx.DrawImage(img, 5, 115, bm.Width * 72 / 96.0, bm.Height * 72 / 96.0);
 
                     // saving file and opening
                     pdfDocument.Save(s.FileName);

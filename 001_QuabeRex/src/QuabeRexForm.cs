@@ -174,7 +174,6 @@ namespace QuabeRex
         private List<int> listOfIDsOfCountriesForCombobox = new List<int>();
         private int startUpIndexOfCountry = 22;    // pozeram cez gps a orientacne do Bratislavy odpovedam index 22..
         private Image countryFlag = null;
-        private bool isChangingCountryFromCombobox = false;
 
         private byte maxGroupNumber = 199;      //použitie limitu max. 200 skupín.
         private int maxId = 65535;              //použitie limitu max. 65535 všetkých svetiel, alebo 32768 ak je broadcast zaradený to toho počtu..

@@ -282,8 +282,8 @@ namespace QuabeRex {
             printScheduleToolStripMenuItem.Enabled = true;
             importToolStripMenuItem.Enabled = true;
             exportToolStripMenuItem.Enabled = true;
-            // In logistic regulation mode the range box stays disabled.
-            if(regMode != RegulationMode.logistic) lampIdsRangeTextBox.Enabled = true;
+            // In broadcast regulation mode the range box stays disabled.
+            if(regMode != RegulationMode.Broadcast) lampIdsRangeTextBox.Enabled = true;
             connectButton.Enabled = true;
 
             // The TextChanged handler is invoked directly so any state derived from the range text
