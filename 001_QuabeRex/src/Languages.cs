@@ -5779,5 +5779,53 @@ namespace QuabeRex
             return string.Format("- Updated emissions factor for all countries");
         }
 
+        public string getSentDateLabelName(string language)
+        {
+            switch (language)
+            {
+                case "Slovak":
+                    return "Dátumy odoslania";
+                case "English":
+                    return "Installation dates";
+                case "Russian":
+                    return "Дата установки";
+                case "Czech":
+                    return "Data odeslání";
+                default:
+                    return "Dátumy odoslania";
+            }
+        }
+        public string getInstalledForAllLampsName(string language)
+        {
+            switch (language)
+            {
+                case "Slovak":
+                    return "Odoslané všetkým svietidlám";
+                case "English":
+                    return "Installed to all ballasts";
+                case "Russian":
+                    return "Установка для всех светильников";
+                case "Czech":
+                    return "Odeslané všem svítidlům";
+                default:
+                    return "Odoslané všetkým svietidlám";
+            }
+        }
+        public string getMessageForContinueApplicationWithoutConnectedEcobox(string language)
+        {
+            switch (language)
+            {
+                case "Slovak":
+                    return "Aplikácia bude pokračovať bez pripojeného zariadenia " + deviceName + ".";
+                case "English":
+                    return "The application will continue without " + deviceName + " device connected.";
+                case "Russian":
+                    return "Работа программы продолжится без соединения с " + deviceName + ".";
+                case "Czech":
+                    return "Aplikace bude pokračovat bez připojeného zařízení " + deviceName + ".";
+                default:
+                    return "Aplikácia bude pokračovať bez pripojeného zariadenia " + deviceName + ".";
+            }
+        }
     }
 }

@@ -156,13 +156,13 @@ namespace QuabeRex
             }
             catch (FileNotFoundException)
             {
-                File.Create(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BRILETOR\\ECS\\history.dat");
+                File.Create(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SEAK\\ECS\\history.dat");
                 serializeHistoryOfSentSchedules(filename, historyOfSentSchedules);
                 return;
             }
             catch (DirectoryNotFoundException)
             {
-                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BRILETOR\\ECS");
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SEAK\\ECS");
                 serializeHistoryOfSentSchedules(filename, historyOfSentSchedules);
                 return;
             }

@@ -22,6 +22,18 @@ public class Languages
 	/// <summary>Name of application in MessageBoxes</summary>
 	string messageBoxApplicationName = "Energy Savings BRILETOR Calculator";
 	
+	public Languages()
+	{
+	}
+	
+	/// <summary>
+	/// Versions for other vendors leave the vendor out of the message box caption.
+	/// </summary>
+	public Languages(bool isBriletorVersion)
+	{
+		if (!isBriletorVersion) messageBoxApplicationName = "Energy Savings Calculator";
+	}
+	
 	/// <summary>
 	/// Default name given to a newly created schedule.
 	/// </summary>
@@ -421,6 +433,72 @@ public class Languages
 				case "Czech": return "Investice:";
 		}
 		return "Investícia:";
+	}
+	
+	public string getInstalledPowerInputCalculatorText(string language)
+	{
+		switch (language) {
+				case "Slovak" : return "Kalkulačka inštalovaného príkonu";
+				case "English": return "Installed power input calculator";
+				case "Russian": return "Калькулятор установленной мощности";
+				case "Czech": return "Kalkulačka instalovaného příkonu";
+		}
+		return "Kalkulačka inštalovaného príkonu";
+	}
+	
+	public string getCloseText(string language)
+	{
+		switch (language) {
+				case "Slovak" : return "Zavrieť";
+				case "English": return "Close";
+				case "Russian": return "Закрыть";
+				case "Czech": return "Zavřít";
+		}
+		return "Zavrieť";
+	}
+	
+	public string getTotalPowerInputText(string language)
+	{
+		switch (language) {
+				case "Slovak" : return "Celkový príkon:";
+				case "English": return "Total power input:";
+				case "Russian": return "Общая потребляемая мощность:";
+				case "Czech": return "Celkový příkon:";
+		}
+		return "Celkový príkon:";
+	}
+	
+	public string getBallastPowerInputText(string language)
+	{
+		switch (language) {
+				case "Slovak" : return "Príkon predradníka:";
+				case "English": return "Ballast power input:";
+				case "Russian": return "Мощность балласта:";
+				case "Czech": return "Příkon předřadníku:";
+		}
+		return "Príkon predradníka:";
+	}
+	
+	public string getNumberOfBallastsText(string language)
+	{
+		switch (language) {
+				case "Slovak" : return "Počet predradníkov:";
+				case "English": return "Number of ballasts:";
+				case "Russian": return "Количество балластов:";
+				case "Czech": return "Počet předřadníků:";
+		}
+		return "Počet predradníkov:";
+	}
+	
+	public string getMessageForCannotSetHigherPowerInputText(string language)
+	{
+		switch (language) {
+				case "Slovak" : return "Nie je možné nastaviť vyšší príkon ako 1 000 000 kW.";
+				case "English": return "It is not possible to set a power input higher than 1 000 000 kW.";
+				case "Russian": return "Невозможно установить мощность выше 1 000 000 кВт.";
+				case "Czech": return "Není možné nastavit vyšší příkon než 1 000 000 kW.";
+		}
+		return "Nie je možné nastaviť vyšší príkon ako 1 000 000 kW.";
 	}
 }
 }

@@ -72,11 +72,11 @@ namespace QuabeRex
             this.applicationName = applicationName;
 
             #region <========== LANGUAGES ==========>
-            languageClass = new Languages(true);
+            languageClass = new Languages();
             languageClass.DeviceName = deviceName;
             this.language = language;
-            this.Text = languageClass.getCommunicationSettingFormTextName(language);
-            serialPortLabel.Text = languageClass.getSerialPortLabelName(language);
+            this.Text = languageClass.getCommunicationSettingFormTextText(language);
+            serialPortLabel.Text = languageClass.getSerialPortLabelText(language);
             infoMessageForTakingItSeveralMinutesLabel.Text = languageClass.getMessageForThisActionMayTakeSeveralMinutes(language);
             cancelButton.Text = languageClass.getCancelButtonName(this.language);
             #endregion <==================== END LANGUAGES ====================>
@@ -206,7 +206,7 @@ namespace QuabeRex
                 detectionOfEcoboxLabel.Visible = false;
                 infoMessageForTakingItSeveralMinutesLabel.Visible = false;
 
-                statusLabel.Text = this.languageClass.getMessageForEcoboxDeviceNotFound(language);
+                statusLabel.Text = this.languageClass.getMessageForDeviceNotFound(language);
                 statusLabel.ForeColor = System.Drawing.Color.Red;
                 statusLabel.Visible = true;
 
@@ -250,7 +250,7 @@ namespace QuabeRex
 
                 // Items[0] is the port that was just selected, so the message names the first port
                 // where the device answered.
-                statusLabel.Text = languageClass.getMessageForEcoboxDeviceFoundOnPort(language, serialPortsComboBox.Items[0].ToString());
+                statusLabel.Text = languageClass.getMessageForDeviceFoundOnPort(language, serialPortsComboBox.Items[0].ToString());
                 statusLabel.ForeColor = System.Drawing.Color.Green;
                 statusLabel.Visible = true;
 
@@ -361,7 +361,7 @@ namespace QuabeRex
                 infoMessageForTakingItSeveralMinutesLabel.Visible = false;
 
                 statusLabel.Visible = true;
-                statusLabel.Text = languageClass.getMessageForEcoboxDeviceFoundOnPort(language, comPortName);
+                statusLabel.Text = languageClass.getMessageForDeviceFoundOnPort(language, comPortName);
                 statusLabel.ForeColor = System.Drawing.Color.Green;
             }
             else

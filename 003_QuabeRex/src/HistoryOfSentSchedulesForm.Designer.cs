@@ -12,7 +12,7 @@ namespace QuabeRex
         private System.Collections.Generic.List<int> lampIds = new System.Collections.Generic.List<int>();
         private System.Collections.Generic.List<Schedule> actualSchedulesForSelectedLampId = new System.Collections.Generic.List<Schedule>();
 
-        private Languages languageClass = new Languages(true);
+        private Languages languageClass = new Languages();
         private string language = "Slovak";
 
         private System.Windows.Forms.Panel panel2;

@@ -6,17 +6,17 @@ namespace QuabeRex
 {
     public partial class HistoryOfSentSchedulesForm : Form
     {
-        public HistoryOfSentSchedulesForm(List<Schedule> historyOfSentSchedules, string language)
+        public HistoryOfSentSchedulesForm(List<Schedule> historyOfSentSchedules, EvidenceOfSchedules evidenceOfSchedules, string language)
         {
             InitializeComponent();
 
             this.language = language;
-            this.Text = languageClass.getTextOfHistoryOfSentScheduleFormName(this.language);
+            this.Text = languageClass.getTextOfHistoryOfSentScheduleFormText(this.language);
 
             // inicializovanie textov so zvolenym jazykom
-            lampIdLabel.Text = languageClass.getLampIDLabelShortName(this.language);
+            lampIdLabel.Text = languageClass.getLampIDLabelShortText(this.language);
             sentDateLabel.Text = languageClass.getSentDateLabelName(this.language);
-            OKbutton.Text = languageClass.getDisplayButtonName(this.language);
+            OKbutton.Text = languageClass.getDisplayButtonText(this.language);
             cancelButton.Text = languageClass.getCancelButtonName(this.language);
 
             this.historyOfSentSchedules = historyOfSentSchedules;
