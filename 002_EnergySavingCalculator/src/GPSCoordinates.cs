@@ -151,5 +151,44 @@ namespace EnergySavingCalculator
             this.currency = currency;
             this.emissionFactor = emissionFactor;
         }
+
+        /// <summary>
+        /// Sunset on the given date, in local standard time (UTCOffset).
+        /// </summary>
+        public System.DateTime getSunset(System.DateTime date)
+        {
+            return getSunEvent(date, false);
+        }
+
+        /// <summary>
+        /// Sunrise on the given date, in local standard time (UTCOffset).
+        /// </summary>
+        public System.DateTime getSunrise(System.DateTime date)
+        {
+            return getSunEvent(date, true);
+        }
+
+        /// <summary>
+        /// Solar position after the NOAA approximation (zenith 90.833°). In a polar day or night the
+        /// sun neither rises nor sets, and both events fall on local noon.
+        /// </summary>
+        private System.DateTime getSunEvent(System.DateTime date, bool isSunrise)
+        {
+            double latitude = (double)(latitudeD + latitudeM / 60 + latitudeS / 3600) * (isSouthLatitude ? -1 : 1) * System.Math.PI / 180;
+            double longtitude = (double)(longtitudeD + longtitudeM / 60 + longtitudeS / 3600) * (isEastLongtitude ? 1 : -1);
+            double gamma = 2 * System.Math.PI / 365 * (date.DayOfYear - 1);
+            double equationOfTime = 229.18 * (0.000075 + 0.001868 * System.Math.Cos(gamma) - 0.032077 * System.Math.Sin(gamma)
+                - 0.014615 * System.Math.Cos(2 * gamma) - 0.040849 * System.Math.Sin(2 * gamma));
+            double declination = 0.006918 - 0.399912 * System.Math.Cos(gamma) + 0.070257 * System.Math.Sin(gamma)
+                - 0.006758 * System.Math.Cos(2 * gamma) + 0.000907 * System.Math.Sin(2 * gamma)
+                - 0.002697 * System.Math.Cos(3 * gamma) + 0.00148 * System.Math.Sin(3 * gamma);
+            double cosHourAngle = System.Math.Cos(90.833 * System.Math.PI / 180) / (System.Math.Cos(latitude) * System.Math.Cos(declination))
+                - System.Math.Tan(latitude) * System.Math.Tan(declination);
+            double hourAngle = 0;
+            if (cosHourAngle >= -1 && cosHourAngle <= 1)
+                hourAngle = System.Math.Acos(cosHourAngle) * 180 / System.Math.PI;
+            double minutesUtc = 720 - 4 * (longtitude + (isSunrise ? hourAngle : -hourAngle)) - equationOfTime;
+            return date.Date.AddMinutes(System.Math.Round(minutesUtc + utcOffset));
+        }
     }
 }
