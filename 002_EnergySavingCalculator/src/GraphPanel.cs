@@ -347,6 +347,8 @@ namespace EnergySavingCalculator {
             languageClass = new Languages();
             schedule = new Schedule();
 
+            initializeDataGridView();
+            initializeFictionButton();
             initializeRemoveSeparationLineContextMenuStrip();
             clearIntervalsAndSeparationLines();
             popUpTimer = new Timer();
