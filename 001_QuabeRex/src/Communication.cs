@@ -950,6 +950,14 @@ namespace QuabeRex
 
                 isSuccesslyOpened = true;
 
+                // Mono never raises DataReceived, so there a thread hands the waiting bytes to
+                // Data_received while this opening of the port lasts.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    int generation = ++openingGeneration;
+                    new Thread(() => pollReceivedData(generation)) { IsBackground = true }.Start();
+                }
+
                 return true;
             }
             else
@@ -965,6 +973,23 @@ namespace QuabeRex
         /// <returns>
         /// Returns if the serial port was successfully closed or not: true for sucessful closing, else returns false
         /// </returns>
+        private int openingGeneration = 0;
+
+        private void pollReceivedData(int generation)
+        {
+            try
+            {
+                while (generation == openingGeneration && serialPort.IsOpen)
+                {
+                    if (serialPort.BytesToRead > 0) Data_received(serialPort, null);
+                    else Thread.Sleep(5);
+                }
+            }
+            catch
+            {
+            }
+        }
+
         public bool Close()
         {
             isSuccesslyOpened = false;
