@@ -189,6 +189,9 @@ namespace QuabeRex
 
             //disable button
             changeScheduleDescriptionButton.Enabled = false;
+
+            //value "something has changed"
+            isSomethingChanged = true;
         }
 
 
