@@ -485,11 +485,9 @@ namespace QuabeRex
                         }
                     }
 
-                    // For individual targets, any abort is reported with the ids finished so far.
-                    // For broadcast, listOfIds may not match the single target. Example: one
-                    // broadcast target, aborted before completion, with an empty listOfIds falls
-                    // through to the success message.
-                    if (abortedSendingData && (regMode != RegulationMode.Broadcast || i < listOfIds.Count))
+                    // An abort before every target was done is reported with the ids finished so
+                    // far, as in the LUMIBOX SLM path.
+                    if (abortedSendingData && i < listOfTargetedIds.Count)
                     {
                         string ids = "";
                         for (int j = 0; j < i; j++)

@@ -505,7 +505,7 @@ namespace QuabeRex
             {
                 lampIdsRangeTextBox.Enabled = true;
             }
-            lampIdsRangeTextBox_TextChanged(new object(), new KeyPressEventArgs(new char()));
+            lampIdsRangeTextBox_TextChanged(new object(), new System.EventArgs());
         }
 
         
