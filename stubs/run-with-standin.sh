@@ -15,6 +15,7 @@ exe=${QUABEREX_EXE:-$here/../bin/Debug/net48/QuabeRex.exe}
 lib=/tmp/libptyserial.so
 gcc -shared -fPIC -O2 -o "$lib" "$here/ptyserial.c" -ldl
 pkill -f "link=/tmp/ttyQ0" 2>/dev/null || true
+rm -f /tmp/ttyQ0 /dev/ttyS99
 socat pty,raw,echo=0,link=/tmp/ttyQ0 pty,raw,echo=0,link=/dev/ttyS99 &
 socat_pid=$!
 for _ in $(seq 50); do [ -e /tmp/ttyQ0 ] && [ -e /dev/ttyS99 ] && break; sleep 0.1; done

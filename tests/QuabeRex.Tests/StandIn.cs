@@ -60,6 +60,9 @@ namespace QuabeRex.Tests
             {
                 try { process.Kill(); process.WaitForExit(2000); } catch (InvalidOperationException) { }
             }
+            // socat killed at once leaves its links behind.
+            File.Delete(PortName);
+            File.Delete(StandInEnd);
         }
     }
 }
