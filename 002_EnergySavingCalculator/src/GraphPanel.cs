@@ -1422,6 +1422,8 @@ namespace EnergySavingCalculator {
             isNewScheduletWithoutChanges = true;
             countryOffset = schedule.CountryOffset;
             if (forcedMidnightModeActive) returnValue = detectAndJoinIntervalsAroundsMiddleSepparationLine();
+            createTable();
+            updateTable();
 
             this.Invalidate();
             return returnValue;
@@ -1653,6 +1655,7 @@ namespace EnergySavingCalculator {
             this.graphValuesDataGridView.Columns[0].CellTemplate.Style = scheduleBackgroundStyle;
             this.graphValuesDataGridView.AdvancedColumnHeadersBorderStyle.All = DataGridViewAdvancedCellBorderStyle.OutsetDouble;
             this.graphValuesDataGridView.AdvancedCellBorderStyle.All = DataGridViewAdvancedCellBorderStyle.Outset;
+            graphValuesDataGridView.Rows.Add(4);
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace EnergySavingCalculator
 
             graphPanel = new GraphPanel();
             graphPanel.Location = new Point(10, 10);
-            graphPanel.Size = new Size(1150, 360);
+            graphPanel.Size = new Size(1150, 475);
             graphPanel.MessageBoxApplicationName = languageClass.MessageBoxApplicationName;
             graphPanel.applyLanguage(language);
             graphPanel.Schedule = schedule;
@@ -91,59 +91,59 @@ namespace EnergySavingCalculator
 
         private void InitializeComponent()
         {
-            countryLabel.SetBounds(20, 380, 300, 20);
-            countryFlagPictureBox.SetBounds(325, 378, 30, 20);
+            countryLabel.SetBounds(20, 495, 300, 20);
+            countryFlagPictureBox.SetBounds(325, 493, 30, 20);
             countryFlagPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
-            dateLabel.SetBounds(20, 405, 300, 20);
-            sunsetLabel.SetBounds(20, 430, 300, 20);
-            sunriseLabel.SetBounds(20, 455, 300, 20);
-            operatingTimeLabel.SetBounds(20, 480, 300, 20);
+            dateLabel.SetBounds(20, 520, 300, 20);
+            sunsetLabel.SetBounds(20, 545, 300, 20);
+            sunriseLabel.SetBounds(20, 570, 300, 20);
+            operatingTimeLabel.SetBounds(20, 595, 300, 20);
 
-            powerInputLabel.SetBounds(380, 380, 210, 20);
-            powerInputNumericUpDown.SetBounds(595, 378, 90, 20);
+            powerInputLabel.SetBounds(380, 495, 210, 20);
+            powerInputNumericUpDown.SetBounds(595, 493, 90, 20);
             powerInputNumericUpDown.Maximum = 1000000;
             powerInputNumericUpDown.DecimalPlaces = 3;
             powerInputNumericUpDown.Value = 1;
             powerInputNumericUpDown.ValueChanged += (sender, e) => calculateYear();
-            powerInputCalculatorButton.SetBounds(690, 377, 30, 22);
+            powerInputCalculatorButton.SetBounds(690, 492, 30, 22);
             powerInputCalculatorButton.Text = "...";
             powerInputCalculatorButton.Click += powerInputCalculatorButton_Click;
-            priceLabel.SetBounds(380, 405, 210, 20);
-            priceNumericUpDown.SetBounds(595, 403, 90, 20);
+            priceLabel.SetBounds(380, 520, 210, 20);
+            priceNumericUpDown.SetBounds(595, 518, 90, 20);
             priceNumericUpDown.DecimalPlaces = 4;
             priceNumericUpDown.Increment = 0.01m;
             priceNumericUpDown.Value = 0.15m;
             priceNumericUpDown.ValueChanged += (sender, e) => calculateYear();
-            investmentLabel.SetBounds(380, 430, 210, 20);
-            investmentNumericUpDown.SetBounds(595, 428, 90, 20);
+            investmentLabel.SetBounds(380, 545, 210, 20);
+            investmentNumericUpDown.SetBounds(595, 543, 90, 20);
             investmentNumericUpDown.Maximum = 100000000;
             investmentNumericUpDown.ValueChanged += (sender, e) => calculateYear();
-            co2EmissionFactorLabel.SetBounds(380, 455, 300, 20);
-            speedLabel.SetBounds(380, 485, 150, 20);
-            speedTrackBar.SetBounds(530, 480, 190, 30);
+            co2EmissionFactorLabel.SetBounds(380, 570, 300, 20);
+            speedLabel.SetBounds(380, 600, 150, 20);
+            speedTrackBar.SetBounds(530, 595, 190, 30);
             speedTrackBar.Minimum = 1;
             speedTrackBar.Maximum = 30;
             speedTrackBar.Value = 5;
-            startButton.SetBounds(380, 520, 100, 25);
+            startButton.SetBounds(380, 635, 100, 25);
             startButton.Click += startButton_Click;
-            playPauseButton.SetBounds(490, 520, 100, 25);
+            playPauseButton.SetBounds(490, 635, 100, 25);
             playPauseButton.Click += (sender, e) => simulationTimer.Enabled = !simulationTimer.Enabled && simulatedDays > 0;
-            stopButton.SetBounds(600, 520, 100, 25);
+            stopButton.SetBounds(600, 635, 100, 25);
             stopButton.Click += (sender, e) => stopSimulation();
 
-            resultsLabel.SetBounds(760, 380, 390, 20);
+            resultsLabel.SetBounds(760, 495, 390, 20);
             resultsLabel.Font = new Font(resultsLabel.Font, FontStyle.Bold);
-            costWithoutRegulationLabel.SetBounds(760, 405, 390, 20);
-            costWithRegulationLabel.SetBounds(760, 430, 390, 20);
-            costSavingLabel.SetBounds(760, 455, 390, 20);
-            costSavingInPercentLabel.SetBounds(760, 480, 390, 20);
-            co2EmissionSavingsLabel.SetBounds(760, 505, 390, 20);
-            returnOnInvestmentLabel.SetBounds(760, 530, 390, 20);
-            returnButton.SetBounds(1060, 560, 100, 25);
+            costWithoutRegulationLabel.SetBounds(760, 520, 390, 20);
+            costWithRegulationLabel.SetBounds(760, 545, 390, 20);
+            costSavingLabel.SetBounds(760, 570, 390, 20);
+            costSavingInPercentLabel.SetBounds(760, 595, 390, 20);
+            co2EmissionSavingsLabel.SetBounds(760, 620, 390, 20);
+            returnOnInvestmentLabel.SetBounds(760, 645, 390, 20);
+            returnButton.SetBounds(1060, 675, 100, 25);
             returnButton.Text = "QuabeRex";
             returnButton.Click += (sender, e) => this.Close();
 
-            this.ClientSize = new Size(1170, 595);
+            this.ClientSize = new Size(1170, 710);
             this.Controls.Add(graphPanel);
             this.Controls.AddRange(new Control[] { countryLabel, countryFlagPictureBox, dateLabel, sunsetLabel, sunriseLabel, operatingTimeLabel,
                 powerInputLabel, powerInputNumericUpDown, powerInputCalculatorButton, priceLabel, priceNumericUpDown, investmentLabel,
