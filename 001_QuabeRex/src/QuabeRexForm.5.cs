@@ -5,6 +5,7 @@ namespace QuabeRex
     using System.Windows.Forms;
     using System.IO.Ports;
     using System.Resources;
+    using System.Drawing.Printing;
     using QuabeRex;
 
     public partial class QuabeRexForm : Form
@@ -435,6 +436,7 @@ namespace QuabeRex
                 PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
                 printPreviewDialog.StartPosition = FormStartPosition.CenterScreen;
                 printPreviewDialog.Icon = QuabeRex.Properties.Resources.QuabeRex3_icon;
+                printDocument.PrintController = new StandardPrintController();
                 printPreviewDialog.Document = printDocument;
 
                 DialogResult previewResult = printPreviewDialog.ShowDialog(this);

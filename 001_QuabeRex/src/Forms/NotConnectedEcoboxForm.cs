@@ -6,21 +6,23 @@ namespace QuabeRex.Forms
 {
     /// <summary>
     /// Asks whether to search for the ECOBOX again (Yes) or to go on without it (No), in the
-    /// language saved in language.dat.
+    /// language the main form saved.
     /// </summary>
     public class NotConnectedEcoboxForm : Form
     {
         public NotConnectedEcoboxForm(string applicationName)
         {
-            string language = "English";
+            // The main form saves the language as a two-letter code, or takes the system's.
+            string code = System.Globalization.CultureInfo.InstalledUICulture.TwoLetterISOLanguageName;
             try
             {
                 string[] lines = File.ReadAllLines(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BRILETOR\\ECS\\language.dat");
-                if (lines.Length != 0) language = lines[0];
+                if (lines.Length != 0 && lines[0].Length > 0) code = lines[0];
             }
             catch
             {
             }
+            string language = code == "sk" ? "Slovak" : code == "cz" || code == "cs" ? "Czech" : code == "ru" ? "Russian" : "English";
             Languages languageClass = new Languages();
             languageClass.DeviceName = "ECOBOX II";
 
