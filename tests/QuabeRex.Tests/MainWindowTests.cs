@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QuabeRex.Tests
+{
+    /// <summary>
+    /// The main window as Program starts it, with its settings in a folder of its own.
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string config = Path.Combine(Path.GetTempPath(), "quaberex-main-" + Guid.NewGuid().ToString("N"));
+
+        public MainWindowTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+            if (Directory.Exists(config)) Directory.Delete(config, true);
+        }
+
+        private static T field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void StartsWithANewForcedMidnightScheduleOrTheFileGivenAsArgument()
+        {
+            QuabeRexForm started = new QuabeRexForm(new string[0]);
+            GraphPanel panel = field<GraphPanel>(started, "graphPanel");
+            Assert.True(panel.ForcedMidnightRadioButtonChecked);
+            Assert.Equal(3, panel.SeparationLines.Count);
+
+            panel.createNewFixedControlSchedule();
+            panel.IntervalLines[0].HeightOfReducedIntenzity = 90;
+            panel.createScheduleForSaving();
+            panel.Schedule.FileName = "Night";
+            string file = Path.Combine(Path.GetTempPath(), "quaberex-start.ecsa");
+            new Serializer("English", "QuabeRex 3").serializeSchedule(file, panel.Schedule);
+
+            QuabeRexForm opened = new QuabeRexForm(new[] { file });
+            GraphPanel openedPanel = field<GraphPanel>(opened, "graphPanel");
+            Assert.True(openedPanel.FixedControlActive);
+            Assert.Equal(90, openedPanel.IntervalLines.Single().HeightOfReducedIntenzity);
+            Assert.StartsWith("Night - ", opened.Text);
+        }
+
+        [Fact]
+        public void ChosenLanguageIsRememberedAfterARestart()
+        {
+            QuabeRexForm first = new QuabeRexForm(new string[0]);
+            field<RadioButton>(first, "russianLanguageRadioButton").Checked = true;
+            Assert.Equal("Russian", field<string>(first, "language"));
+
+            QuabeRexForm restarted = new QuabeRexForm(new string[0]);
+            Assert.Equal("Russian", field<string>(restarted, "language"));
+        }
+
+        [Fact]
+        public void LampIdRangeIsValidatedWhenTheModeChangesAndADescendingRangeIsRefused()
+        {
+            QuabeRexForm form = new QuabeRexForm(new string[0]);
+            ComboBox regulationMode = field<ComboBox>(form, "regulationModeComboBox");
+            TextBox range = field<TextBox>(form, "lampIdsRangeTextBox");
+            Button send = field<Button>(form, "sendIntervalsButton");
+
+            regulationMode.SelectedIndex = 1;
+            Assert.True(range.Enabled);
+            Assert.False(send.Enabled);
+            range.Text = "5-2";
+            Assert.False(send.Enabled);
+            range.Text = "2-5,9";
+            Assert.True(send.Enabled);
+            Assert.Equal(new[] { 2, 3, 4, 5, 9 }, field<System.Collections.Generic.List<int>>(form, "listOfIds").ToArray());
+        }
+    }
+}
