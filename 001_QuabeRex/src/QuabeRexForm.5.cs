@@ -258,16 +258,17 @@ namespace QuabeRex
                     PdfSharp.Pdf.PdfDocument pdfDocument = new PdfSharp.Pdf.PdfDocument();
                     pdfDocument.Pages.Add(new PdfSharp.Pdf.PdfPage());
 
-                    // The page is rotated to landscape and made 30 points taller. The bitmap is
-                    // then drawn at 5, 115 points on it.
-                    pdfDocument.Pages[0].Rotate = 90;
+                    // The page is turned to landscape and made 30 points taller. The bitmap is
+                    // then drawn at 5, 115 points on it, as wide as the page allows.
+                    pdfDocument.Pages[0].Orientation = PdfSharp.PageOrientation.Landscape;
                     pdfDocument.Pages[0].Height = pdfDocument.Pages[0].Height + 30;
                     PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(pdfDocument.Pages[0]);
 
                     System.IO.MemoryStream pngStream = new System.IO.MemoryStream();
                     bm.Save(pngStream, System.Drawing.Imaging.ImageFormat.Png);
                     PdfSharp.Drawing.XImage img = PdfSharp.Drawing.XImage.FromStream(pngStream); // XBitmap z Image
-                    gfx.DrawImage(img, 5, 115, bm.Width * 72 / 96.0, bm.Height * 72 / 96.0);
+                    double width = pdfDocument.Pages[0].Width.Point - 10;
+                    gfx.DrawImage(img, 5, 115, width, width * bm.Height / bm.Width);
 
                     // saving file and opening
                     pdfDocument.Save(s.FileName);
@@ -378,6 +379,8 @@ namespace QuabeRex
         {
             this.DoubleBuffered = true;
             System.Drawing.RectangleF bounds = printDocument.DefaultPageSettings.PrintableArea;
+            // Mono reports no printable area; the paper, also in portrait, stands for it there.
+            if (bounds.IsEmpty) bounds = new System.Drawing.RectangleF(0, 0, printDocument.DefaultPageSettings.PaperSize.Width, printDocument.DefaultPageSettings.PaperSize.Height);
 
             // co nejrychlejší a co nejvìtší kvalita
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -79,6 +81,19 @@ namespace QuabeRex.Tests
             range.Text = "2-5,9";
             Assert.True(send.Enabled);
             Assert.Equal(new[] { 2, 3, 4, 5, 9 }, field<System.Collections.Generic.List<int>>(form, "listOfIds").ToArray());
+        }
+
+        [Fact]
+        public void PrintedPageHoldsTheScheduleGraph()
+        {
+            QuabeRexForm form = new QuabeRexForm(new string[0]);
+            PrintDocument document = field<PrintDocument>(form, "printDocument");
+            document.DefaultPageSettings.Landscape = true;
+            PreviewPrintController preview = new PreviewPrintController();
+            document.PrintController = preview;
+            document.Print();
+            Bitmap page = new Bitmap(preview.GetPreviewPageInfo()[0].Image);
+            Assert.Equal(Color.FromArgb(33, 150, 243).ToArgb(), page.GetPixel(400, 200).ToArgb());
         }
     }
 }
