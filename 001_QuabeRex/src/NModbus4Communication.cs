@@ -105,20 +105,22 @@ namespace QuabeRex
 
         public void getSoftwareVersion()
         {
-            runRead(delegate
+            runInstruction(delegate
             {
                 ushort version = readHoldingRegisters((ushort)((int)ReadInstruction.GET_SOFTWARE_VERSION << 8), 1)[0];
                 SoftwareMajorVersion = (byte)(version >> 8);
                 SoftwareMinorVersion = (byte)version;
                 SoftwareVersion = SoftwareMajorVersion + "." + SoftwareMinorVersion;
+                InstructionExecutionState = InstructionExecutionState.Successful;
             });
         }
 
         public void getSSIProtocolType()
         {
-            runRead(delegate
+            runInstruction(delegate
             {
                 SSIProtocolType = (SSIProtocolType)readHoldingRegisters((ushort)((int)ReadInstruction.GET_SSI_PROTOCOL_TYPE << 8), 1)[0];
+                InstructionExecutionState = InstructionExecutionState.Successful;
             });
         }
 
@@ -128,7 +130,7 @@ namespace QuabeRex
         /// </summary>
         public void executeWriteInstruction()
         {
-            try
+            runInstruction(delegate
             {
                 PntState = getState();
                 if (PntState != ModulatorState.OK && PntState != ModulatorState.OK_AFTER_CODING)
@@ -146,18 +148,7 @@ namespace QuabeRex
                 } while ((PntStateAfterSending == ModulatorState.CODING || PntStateAfterSending == ModulatorState.MEASURING) && polls < 600);
                 InstructionExecutionState = (PntStateAfterSending == ModulatorState.OK || PntStateAfterSending == ModulatorState.OK_AFTER_CODING)
                     ? InstructionExecutionState.Successful : InstructionExecutionState.Failed;
-            }
-            catch (ModbusSlaveException e)
-            {
-                Exception = e;
-                SlaveExceptionCode = e.Code;
-                InstructionExecutionState = InstructionExecutionState.Failed;
-            }
-            catch (Exception e)
-            {
-                Exception = e;
-                InstructionExecutionState = InstructionExecutionState.FailedToSentData;
-            }
+            });
         }
 
         private ushort[] getArguments()
@@ -225,12 +216,15 @@ namespace QuabeRex
             return arguments.ToArray();
         }
 
-        private void runRead(ThreadStart read)
+        /// <summary>
+        /// Runs an instruction, which sets its own result; a slave exception gives Failed, any
+        /// other error FailedToSentData.
+        /// </summary>
+        private void runInstruction(ThreadStart instruction)
         {
             try
             {
-                read();
-                InstructionExecutionState = InstructionExecutionState.Successful;
+                instruction();
             }
             catch (ModbusSlaveException e)
             {
