@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using EnergySavingCalculator;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -142,6 +145,43 @@ namespace QuabeRex.Tests
             Assert.True(reopened.Schedule.Is255mode);
             Assert.Equal(40, reopened.Schedule.AdaptivityBeforeMidnight);
             Assert.False(reopened.FixedControlActive);
+        }
+
+        [Fact]
+        public void SunsetAndSunriseFollowThePlaceAndTheSeason()
+        {
+            GPSCoordinates bratislava = new GPSCoordinates(48, 8, 0, 17, 7, 0, 60.0, "Central Europe Standard Time", "EUR", 0.2);
+            Assert.InRange(bratislava.getSunrise(new DateTime(2026, 6, 21)).TimeOfDay, new TimeSpan(3, 40, 0), new TimeSpan(4, 0, 0));
+            Assert.InRange(bratislava.getSunset(new DateTime(2026, 6, 21)).TimeOfDay, new TimeSpan(19, 45, 0), new TimeSpan(20, 5, 0));
+            Assert.InRange(bratislava.getSunrise(new DateTime(2026, 12, 21)).TimeOfDay, new TimeSpan(7, 30, 0), new TimeSpan(7, 50, 0));
+            Assert.InRange(bratislava.getSunset(new DateTime(2026, 12, 21)).TimeOfDay, new TimeSpan(15, 50, 0), new TimeSpan(16, 10, 0));
+        }
+
+        [Fact]
+        public void EffectOfNightLengthsMovesSeparatorsByTheAdaptivity()
+        {
+            GPSCoordinates bratislava = new GPSCoordinates(48, 8, 0, 17, 7, 0, 60.0, "Central Europe Standard Time", "EUR", 0.2);
+            int shortestNight = int.MaxValue;
+            for (DateTime day = new DateTime(DateTime.Now.Year, 1, 1); day.Year == DateTime.Now.Year; day = day.AddDays(1))
+                shortestNight = Math.Min(shortestNight, (int)(bratislava.getSunrise(day.AddDays(1)) - bratislava.getSunset(day)).TotalMinutes);
+
+            MousePanel panel = new MousePanel();
+            panel.Size = new Size(1150, 483);
+            panel.createNewForcedMidnightSchedule();
+            panel.Click(280, 100);
+            panel.adaptivityBeforeMidnightChanged(100);
+            panel.setGps(bratislava);
+            panel.recalculateOperationTimes();
+            panel.ShowEffectOfNightsLengths = true;
+            Bitmap bitmap = new Bitmap(panel.Width, panel.Height);
+            panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
+
+            // In the shortest night the separator keeps its quarter of the night, which now
+            // starts 240 minutes (its share of 960) after the night's own start.
+            int expectedX = 520 - shortestNight / 2 + (int)(shortestNight * 0.25);
+            Color line = Color.FromArgb(230, 80, 80);
+            Assert.Contains(Enumerable.Range(40, 290).Select(y => bitmap.GetPixel(expectedX, y).ToArgb()), argb => argb == line.ToArgb());
+            Assert.DoesNotContain(Enumerable.Range(40, 290).Select(y => bitmap.GetPixel(expectedX + 20, y).ToArgb()), argb => argb == line.ToArgb());
         }
     }
 }
