@@ -383,7 +383,7 @@ namespace QuabeRex {
             schedule = new Schedule();
             schedule.StartHour = "0";
             schedule.CountryOffset = countryTimeOffset;
-            is255Mode = false;
+            schedule.Is255mode = is255Mode;
             isNewScheduletWithoutChanges = true;
             disposePopUp();
             this.Invalidate();
@@ -404,7 +404,7 @@ namespace QuabeRex {
             schedule = new Schedule();
             schedule.StartHour = "16";
             schedule.CountryOffset = countryTimeOffset;
-            is255Mode = false;
+            schedule.Is255mode = is255Mode;
             isNewScheduletWithoutChanges = true;
             disposePopUp();
             this.Invalidate();
