@@ -259,11 +259,6 @@ namespace QuabeRex {
             return -1;
         }
 
-        private SideOfInterval getSideOfInterval(int x) {
-            if (fixedControlModeActive) return SideOfInterval.None;
-            return x < forcedMidnightSeparationLineX ? SideOfInterval.Left : SideOfInterval.Right;
-        }
-
         /// <summary>
         /// Intervals of a side as the ECOBOX counts them: each full or begun 240 minutes is one.
         /// </summary>

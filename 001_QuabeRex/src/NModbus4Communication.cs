@@ -313,7 +313,7 @@ namespace QuabeRex
                 throw new IOException("CRC error.");
         }
 
-        public static ushort calculateCrc(byte[] data, int length)
+        private static ushort calculateCrc(byte[] data, int length)
         {
             ushort crc = 0xFFFF;
             for (int i = 0; i < length; i++)

@@ -19,6 +19,7 @@ namespace EnergySavingCalculator
         private Timer simulationTimer = new Timer();
         private DateTime simulatedDay;
         private int simulatedDays = 0;
+        private bool isSimulating = false;
 
         // Sums of the simulated nights: hours of operation and kWh with and without dimming.
         private double operatingHours = 0;
@@ -127,7 +128,7 @@ namespace EnergySavingCalculator
             startButton.SetBounds(380, 635, 100, 25);
             startButton.Click += startButton_Click;
             playPauseButton.SetBounds(490, 635, 100, 25);
-            playPauseButton.Click += (sender, e) => simulationTimer.Enabled = !simulationTimer.Enabled && simulatedDays > 0;
+            playPauseButton.Click += (sender, e) => simulationTimer.Enabled = !simulationTimer.Enabled && isSimulating;
             stopButton.SetBounds(600, 635, 100, 25);
             stopButton.Click += (sender, e) => stopSimulation();
 
@@ -196,10 +197,10 @@ namespace EnergySavingCalculator
         /// </summary>
         private void calculateYear()
         {
-            if (simulatedDays > 0) return;
+            if (isSimulating) return;
             resetSums();
             DateTime day = new DateTime(DateTime.Now.Year, 1, 1);
-            for (int i = 0; i < 365; i++) simulateNight(day.AddDays(i));
+            for (simulatedDays = 0; simulatedDays < 365; simulatedDays++) simulateNight(day.AddDays(simulatedDays));
             graphPanel.setOriginalIntervalsAndSeparationLines();
             graphPanel.resetValuesAfterHidingSunRiseSetMode();
             showResults();
@@ -221,7 +222,7 @@ namespace EnergySavingCalculator
             co2EmissionFactorLabel.Text = languageClass.getTextForCO2EmissionFactorLabel(language) + " " + gps.EmissionFactor + " kg/kWh";
             co2EmissionSavingsLabel.Text = languageClass.getTextForCO2EmissionSavingsLabel(language) + " "
                 + ((energyWithoutRegulation - energyWithRegulation) * gps.EmissionFactor).ToString("0.0") + " kg";
-            double yearlySaving = simulatedDays > 1 ? saving * 365 / (simulatedDays - 1) : saving;
+            double yearlySaving = saving * 365 / Math.Max(1, simulatedDays);
             double years = yearlySaving > 0 ? (double)investmentNumericUpDown.Value / yearlySaving : 0;
             returnOnInvestmentLabel.Text = languageClass.getTextForReturnOnInvestmentLabel(language) + " " + years.ToString("0.0");
         }
@@ -231,8 +232,9 @@ namespace EnergySavingCalculator
             stopSimulation();
             resetSums();
             simulatedDay = new DateTime(DateTime.Now.Year, 1, 1);
+            simulatedDays = 0;
+            isSimulating = true;
             graphPanel.IsShowingSunRiseSetBorders = true;
-            simulatedDays = 1;
             simulationTimer.Start();
         }
 
@@ -242,20 +244,20 @@ namespace EnergySavingCalculator
         /// </summary>
         private void simulationTimer_Tick(object sender, EventArgs e)
         {
-            for (int i = 0; i < speedTrackBar.Value && simulatedDays <= 365; i++, simulatedDays++)
+            for (int i = 0; i < speedTrackBar.Value && simulatedDays < 365; i++, simulatedDays++)
             {
                 simulateNight(simulatedDay);
                 simulatedDay = simulatedDay.AddDays(1);
             }
             showResults();
-            if (simulatedDays > 365) stopSimulation();
+            if (simulatedDays == 365) stopSimulation();
         }
 
         private void stopSimulation()
         {
             simulationTimer.Stop();
-            if (simulatedDays == 0) return;
-            simulatedDays = 0;
+            if (!isSimulating) return;
+            isSimulating = false;
             graphPanel.setOriginalIntervalsAndSeparationLines();
             graphPanel.resetValuesAfterHidingSunRiseSetMode();
         }
