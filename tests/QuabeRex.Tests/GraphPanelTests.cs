@@ -24,7 +24,7 @@ namespace QuabeRex.Tests
                 SeparationLines = null;
             }
 
-            public void Click(int x, int y)
+            public new void Click(int x, int y)
             {
                 OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
                 OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
