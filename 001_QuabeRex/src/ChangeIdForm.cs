@@ -166,22 +166,23 @@ namespace QuabeRex
                 if (isAssigning) comm.IsIdSettingActive = true;
                 else comm.IsIdChangingActive = true;
                 DateTime start = DateTime.Now;
+                bool exceed = false;
                 comm.sendStartByte();
                 while (comm.IsIdSettingActive || comm.IsIdChangingActive)
                 {
                     Application.DoEvents();
                     if (start.AddSeconds(8) < DateTime.Now)
                     {
+                        exceed = true;
                         comm.IsIdSettingActive = false;
                         comm.IsIdChangingActive = false;
-                        successfulText = null;
                     }
                 }
                 this.Enabled = true;
-                if (successfulText != null)
-                    MessageBox.Show(successfulText, applicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                else
+                if (exceed)
                     MessageBox.Show(failedText, applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else
+                    MessageBox.Show(successfulText, applicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {

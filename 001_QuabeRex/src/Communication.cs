@@ -967,12 +967,6 @@ namespace QuabeRex
             }
         }
 
-        /// <summary>
-        /// Closes serial port for hardware.
-        /// </summary>
-        /// <returns>
-        /// Returns if the serial port was successfully closed or not: true for sucessful closing, else returns false
-        /// </returns>
         private int openingGeneration = 0;
 
         private void pollReceivedData(int generation)
@@ -990,6 +984,12 @@ namespace QuabeRex
             }
         }
 
+        /// <summary>
+        /// Closes serial port for hardware.
+        /// </summary>
+        /// <returns>
+        /// Returns if the serial port was successfully closed or not: true for sucessful closing, else returns false
+        /// </returns>
         public bool Close()
         {
             isSuccesslyOpened = false;

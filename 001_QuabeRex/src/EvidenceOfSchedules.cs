@@ -17,11 +17,6 @@ namespace QuabeRex
             {
                 return listOfRegisteredScheduled;
             }
-
-            set
-            {
-                listOfRegisteredScheduled = value;
-            }
         }
 
         // The IDs 1 to 255 that no registered schedule uses yet.

@@ -11,13 +11,11 @@ namespace QuabeRex
         public byte Address
         {
             get { return address; }
-            set { address = value; }
         }
 
         public ModulatorType Type
         {
             get { return type; }
-            set { type = value; }
         }
 
         public Modulator(byte address, ModulatorType type)

@@ -13,6 +13,7 @@ namespace EnergySavingCalculator
     public class MainForm : Form
     {
         private string language = "Slovak";
+        private bool isBriletorVersion;
         private Languages languageClass;
         private GPSCoordinates gps;
         private GraphPanel graphPanel;
@@ -60,7 +61,8 @@ namespace EnergySavingCalculator
         {
             this.language = language;
             this.gps = gps;
-            languageClass = new Languages(!isVersionOfApplicationForSyvoLin && !isVersionOfApplicationForSOLMERALighting);
+            isBriletorVersion = !isVersionOfApplicationForSyvoLin && !isVersionOfApplicationForSOLMERALighting;
+            languageClass = new Languages(isBriletorVersion);
 
             graphPanel = new GraphPanel();
             graphPanel.Location = new Point(10, 10);
@@ -159,7 +161,7 @@ namespace EnergySavingCalculator
 
         private void powerInputCalculatorButton_Click(object sender, EventArgs e)
         {
-            PowerInputCalculator powerInputCalculator = new PowerInputCalculator(language, languageClass.MessageBoxApplicationName.Contains("BRILETOR"));
+            PowerInputCalculator powerInputCalculator = new PowerInputCalculator(language, isBriletorVersion);
             powerInputCalculator.ShowDialog(this);
             if (powerInputCalculator.TotalPowerInput > 0) powerInputNumericUpDown.Value = powerInputCalculator.TotalPowerInput;
             powerInputCalculator.Dispose();

@@ -12,7 +12,7 @@ namespace QuabeRex.Tests
 {
     /// <summary>
     /// A device stand-in of stubs/device_standin.py on a fresh socat pty pair; the program's end
-    /// is PortName. Lines the stand-in prints are collected in Log.
+    /// is PortName. Lines the stand-in prints are collected for WaitFor.
     /// </summary>
     public sealed class StandIn : IDisposable
     {
@@ -35,11 +35,6 @@ namespace QuabeRex.Tests
             WaitFor(line => line.Contains("stand-in on"));
         }
 
-        public string[] Log
-        {
-            get { lock (log) return log.ToArray(); }
-        }
-
         /// <summary>
         /// The first line the stand-in printed that matches, waiting up to 5 s for it.
         /// </summary>
@@ -47,7 +42,8 @@ namespace QuabeRex.Tests
         {
             for (int i = 0; i < 100; i++)
             {
-                string line = Log.FirstOrDefault(match);
+                string line;
+                lock (log) line = log.FirstOrDefault(match);
                 if (line != null) return line;
                 Thread.Sleep(50);
             }
