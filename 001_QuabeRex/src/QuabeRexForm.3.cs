@@ -463,7 +463,7 @@ namespace QuabeRex
                 graphPanel.createScheduleForSaving();
                 Serializer serializer = new Serializer(language, applicationName);
                 graphPanel.Schedule.SaveFileName = dlg.FileName;
-                string[] nameSplitedByBackslash = dlg.FileName.Split(new char[] { '\\' });
+                string[] nameSplitedByBackslash = dlg.FileName.Split(new char[] { '\\', '/' });
                 string scheduleName = nameSplitedByBackslash[nameSplitedByBackslash.Length - 1].Replace(".ecsa", "");
                 graphPanel.Schedule.FileName = scheduleName;
                 serializer.serializeSchedule(dlg.FileName, graphPanel.Schedule);
@@ -584,6 +584,8 @@ namespace QuabeRex
                 setLanguage(language);
                 setUpControlButtonsStyleAfterLoadingSchedule(schedule);
                 graphPanel.Schedule = schedule;
+                adaptivityBeforeMidnightNumericUpDown.Value = (decimal)graphPanel.Schedule.AdaptivityBeforeMidnight;
+                adaptivityAfterMidnightNumericUpDown.Value = (decimal)graphPanel.Schedule.AdaptivityAfterMidnight;
                 scheduleName = graphPanel.Schedule.FileName;
                 this.Text = scheduleName + " - " + applicationName;
                 graphPanel.openSchedule();
