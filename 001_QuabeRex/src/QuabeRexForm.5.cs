@@ -379,8 +379,9 @@ namespace QuabeRex
         {
             this.DoubleBuffered = true;
             System.Drawing.RectangleF bounds = printDocument.DefaultPageSettings.PrintableArea;
-            // Mono reports no printable area; the paper, also in portrait, stands for it there.
-            if (bounds.IsEmpty) bounds = new System.Drawing.RectangleF(0, 0, printDocument.DefaultPageSettings.PaperSize.Width, printDocument.DefaultPageSettings.PaperSize.Height);
+            // Mono reports no printable area and draws on a portrait page also for landscape; that
+            // page stands for the area there, turned as the landscape branch below turns it back.
+            if (bounds.IsEmpty) bounds = printDocument.DefaultPageSettings.Landscape ? new System.Drawing.RectangleF(0, 0, e.PageBounds.Height, e.PageBounds.Width) : e.PageBounds;
 
             // co nejrychlejší a co nejvìtší kvalita
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;

@@ -94,6 +94,8 @@ namespace QuabeRex.Tests
             document.Print();
             Bitmap page = new Bitmap(preview.GetPreviewPageInfo()[0].Image);
             Assert.Equal(Color.FromArgb(33, 150, 243).ToArgb(), page.GetPixel(400, 200).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), page.GetPixel(page.Width - 1, 200).ToArgb());
         }
+
     }
 }
