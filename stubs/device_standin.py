@@ -1,13 +1,14 @@
 #!/usr/bin/env python3
 """Stand-in for the devices QuabeRex drives over a serial line; not a part of the program.
 
-    device_standin.py ecobox  [--tty PATH] [--silent]
+    device_standin.py ecobox  [--tty PATH] [--silent] [--relay MS]
     device_standin.py lumibox [--tty PATH] [--addresses 1,2] [--silent] [--not-ready] [--exception CODE]
 
 It opens one end of a socat pty pair as a plain file and answers there:
 - ecobox: the ECOBOX byte protocol. 0x1A is answered with 0x1E (ACK); each complete command
   frame is printed decoded and answered with 0x1C (done). Schedule frames carry no length, so
-  one ends after 50 ms of silence.
+  one ends after 50 ms of silence; a schedule or erase frame is answered only after --relay ms
+  (default 300), the time an ECOBOX takes to pass it on to the lamps.
 - lumibox: a LUMIBOX SLM modulator, a Modbus RTU slave at the given addresses. FC03 reads the
   state (0x6400), software version (0x6600) and SSI protocol (0x7A00); FC16 writes an
   instruction at code << 8, which is printed decoded and kept, after which the state reads
@@ -20,6 +21,7 @@ import os
 import select
 import sys
 import termios
+import time
 import tty
 
 SCHEDULE_MODES = {150: "fixed", 255: "forced midnight"}
@@ -87,6 +89,8 @@ def run_ecobox(fd, args):
         if not data:
             if buffer:
                 log("ECOBOX: " + decode_ecobox(buffer))
+                if buffer[0] in (0x0A, 0x0B):
+                    time.sleep(args.relay / 1000.0)
                 buffer = b""
                 os.write(fd, b"\x1c")
             continue
@@ -183,6 +187,7 @@ def main():
     parser.add_argument("--tty", default="/tmp/ttyQ0")
     parser.add_argument("--addresses", default="1")
     parser.add_argument("--silent", action="store_true")
+    parser.add_argument("--relay", type=int, default=300)
     parser.add_argument("--not-ready", action="store_true")
     parser.add_argument("--exception", type=int, default=0)
     args = parser.parse_args()

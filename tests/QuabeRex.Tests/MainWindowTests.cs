@@ -97,5 +97,36 @@ namespace QuabeRex.Tests
             Assert.Equal(Color.White.ToArgb(), page.GetPixel(page.Width - 1, 200).ToArgb());
         }
 
+        [Fact]
+        public void ErasingFromLampIdsThroughTheEcoboxStopsAtTheAbort()
+        {
+            using (StandIn standIn = new StandIn("ecobox"))
+            {
+                QuabeRexForm form = new QuabeRexForm(new string[0]);
+                form.GetType().GetField("serialPortName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, StandIn.PortName);
+                form.GetType().GetField("deviceType", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, DeviceType.ECOBOX);
+                field<ComboBox>(form, "regulationModeComboBox").SelectedIndex = 1;
+                field<TextBox>(form, "lampIdsRangeTextBox").Text = "1-40";
+                string message = null;
+                // The program's own click handlers: Abort while the third lamp is being served,
+                // then the result box is answered.
+                Action<string> click = name => form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Timer clicker = new Timer { Interval = 50 };
+                clicker.Tick += (sender, e) =>
+                {
+                    if (field<Button>(form, "abortErasingButton").Enabled && field<Label>(form, "installingSequenceLabel").Text.EndsWith("ID 3...")) click("abortErasingButton_Click");
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    if (box == null) return;
+                    message = field<string>(box, "msgbox_text");
+                    box.Close();
+                };
+                clicker.Start();
+                click("eraseScheduleButton_Click");
+                clicker.Stop();
+                Assert.EndsWith("terminated.\nSequence was successufully sent for IDs: 1, 2, 3.", message);
+                Assert.NotNull(standIn.WaitFor(line => line == "ECOBOX: remove schedule from lamp 3"));
+                Assert.Null(standIn.WaitFor(line => line == "ECOBOX: remove schedule from lamp 4"));
+            }
+        }
     }
 }
