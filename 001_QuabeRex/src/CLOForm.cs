@@ -16,9 +16,12 @@ namespace QuabeRex
         private int baudrateModbus = 9600;
         private Parity parityModbus = Parity.None;
         private StopBits stopbitsModbus = StopBits.One;
+        private int readTimeout;
+        private int writeTimeout;
         private Languages languageClass;
         private Communication comm;
         private NModbus4Communication modbus;
+        private bool retryingFailedSend = false;
 
         public CLOForm(String comPortName, String language, String applicationName, DeviceType deviceType, int baudrateModbus, 
                        Parity parityModbus, StopBits stopbitsModbus, byte modulatorAddress, int readTimeout, int writeTimeout)
@@ -36,6 +39,8 @@ namespace QuabeRex
             this.baudrateModbus = baudrateModbus;
             this.parityModbus = parityModbus;
             this.stopbitsModbus = stopbitsModbus;
+            this.readTimeout = readTimeout;
+            this.writeTimeout = writeTimeout;
 
             this.Text = languageClass.getCLOText(this.language);
             this.initialPowerInputLabel.Text = languageClass.getStartPowerInputText(this.language);
@@ -153,7 +158,10 @@ namespace QuabeRex
             }
             catch
             { 
-            
+                comm.IsSendingCLOActive = false;
+                try { comm.Close(); } catch { }
+                enableComponents();
+                MessageBox.Show(languageClass.getMessageForInCorrectSentCLOSettings(language), applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -164,7 +172,7 @@ namespace QuabeRex
         private void setCLOForLumibox(Boolean setCLO)
         {
             if (modbus.Open(serialPortName, baudrateModbus, 8, parityModbus, stopbitsModbus,
-                            StaticMembers.readTimeout, StaticMembers.writeTimeout))
+                            readTimeout, writeTimeout))
             {
                 progressBar.Show();
                 disableComponents();
@@ -260,8 +268,18 @@ namespace QuabeRex
             }
             else if (modbus.InstructionExecutionState == InstructionExecutionState.FailedToSentData)
             {
-                // A failed send repeats the whole write, with no retry count.
-                executeWriteInstruction();
+                // A failed send repeats the whole write once.
+                if (!retryingFailedSend)
+                {
+                    retryingFailedSend = true;
+                    executeWriteInstruction();
+                    retryingFailedSend = false;
+                }
+                else
+                {
+                    MessageBox.Show(languageClass.getMessageForDeviceNotFoundOnPort(language, serialPortName),
+                                    applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             else if (modbus.InstructionExecutionState == InstructionExecutionState.Failed)
             {
