@@ -343,6 +343,11 @@ namespace QuabeRex
         /// </summary>
         private int comsumptionFromEcobox = 0;
 
+        /// <summary>
+        /// Start of a consumption reply whose remaining bytes have not arrived yet.
+        /// </summary>
+        private byte[] partialConsumptionReply = new byte[0];
+
         private int realSimulationIntenzity;
 
         public int RealSimulationIntenzity
@@ -763,9 +768,7 @@ namespace QuabeRex
         /// </summary>
         public Communication()
         {
-            // This constructor is the only one that builds the PVR and intensity lookup tables.
-            // The one with parameters leaves them all zero, so PVR and DALI conversions in that
-            // case produce code 0 or the wrong codes.
+            // Both constructors build the PVR and intensity lookup tables.
             serialPort.DataReceived += new SerialDataReceivedEventHandler(Data_received);
             serialPort.DtrEnable = true;
             serialPort.RtsEnable = true;
@@ -881,7 +884,7 @@ namespace QuabeRex
         /// <param name="intervals"></param>
         public Communication(bool isFixedControlModeActive, bool isForcedMidnightModeActive, List<Interval> intervals)
         {
-            // This overload does not call makePVRcodes or makeCodesForIntensity.
+            // This overload also builds the PVR and intensity lookup tables.
             serialPort.DataReceived += new SerialDataReceivedEventHandler(Data_received);
 
             this.isFixedControlModeActive = isFixedControlModeActive;
@@ -890,6 +893,9 @@ namespace QuabeRex
 
             serialPort.DtrEnable = true;
             serialPort.RtsEnable = true;
+
+            makePVRcodes();
+            makeCodesForIntensity();
         }
 
         /// <summary>
@@ -1120,8 +1126,9 @@ namespace QuabeRex
         /// <param name="activateCode">activateCode = 150 for fixed configuration; activateCode = 255 for sending configuration with forced midnight mode</param>
         private void setUpIntervalsBroadcast(List<Interval> intervals, int activateCode)
         {
-            // Unlike the per-id variant, the broadcast does not call setCorrectValuesForLength, so
-            // its lengths and checksum are sent as they stand.
+            // Like the per-id variant, the lengths are corrected before the checksum is computed.
+            setCorrectValuesForLength(intervals);
+
             int checkSumForIntervalsLength = getCheckSumForIntervalsLength();
             byte checkSumForIntervalsLengthIeb = (byte)(checkSumForIntervalsLength % 256);
             byte checkSumForIntervalsLengthEac = (byte)(checkSumForIntervalsLength / 256);
@@ -1789,6 +1796,11 @@ namespace QuabeRex
                 // one. Only the first byte selects the branch below; any further bytes in the same
                 // read are ignored, except for the consumption reply.
                 byte[] b = System.Text.Encoding.GetEncoding(1252).GetBytes(serialPort.ReadExisting());
+                if (partialConsumptionReply.Length != 0)
+                {
+                    b = partialConsumptionReply.Concat(b).ToArray();
+                    partialConsumptionReply = new byte[0];
+                }
                 // The overheating flag is cleared on every receipt, so after a 0x20 byte it stays
                 // true only until the next response arrives, whatever that response is.
                 isPanterOverheated = false;
@@ -1864,16 +1876,12 @@ namespace QuabeRex
                                             // In forced midnight mode the order is adaptivity
                                             // before midnight, adaptivity after midnight, schedule
                                             // id, then intervals. Each step is marked sent in the
-                                            // NAK branch. The schedule-id test below is a separate
-                                            // if, so on an ACK where an adaptivity value is still
-                                            // unsent, the schedule id is written to the port right
-                                            // after it in the same handler.
+                                            // NAK branch, so each ACK sends only one step.
                                             if (!isSentAdaptivityBeforeMidnight)
                                                 sendAdaptivityBeforeMidnight(adaptivityBeforeMidnight);
                                             else if (!isSentAdaptivityAfterMidnight)
                                                 sendAdaptivityAfterMidnight(adaptivityAfterMidnight);
-
-                                            if (!isSentIdOfSchedule)
+                                            else if (!isSentIdOfSchedule)
                                                 sendIdOfScheduleCode(idOfScheduleCode);
                                             else
                                                 setUpIntervalsBroadcast(intervals, 255);
@@ -1884,8 +1892,7 @@ namespace QuabeRex
                                                 sendAdaptivityBeforeMidnight(adaptivityBeforeMidnight);
                                             else if (!isSentAdaptivityAfterMidnight)
                                                 sendAdaptivityAfterMidnight(adaptivityAfterMidnight);
-
-                                            if (!isSentIdOfSchedule)
+                                            else if (!isSentIdOfSchedule)
                                                 sendIdOfScheduleCode(idOfScheduleCode);
                                             else
                                                 setUpIntervalsForIdOfBallast(intervals, lampID, 255);
@@ -2164,9 +2171,13 @@ namespace QuabeRex
                         case 0x22:
                             // The consumption reply is expected in the same read as the 0x22 byte:
                             // b[1] is the high byte and b[2] the low byte. For example, bytes 0x01
-                            // and 0x2C give 1*256 + 44 = 300 W. A shorter read throws
-                            // IndexOutOfRangeException, and the catch below then marks the device
-                            // as disconnected.
+                            // and 0x2C give 1*256 + 44 = 300 W. A shorter read is kept and
+                            // completed by the next read.
+                            if (b.Length < 3)
+                            {
+                                partialConsumptionReply = b;
+                                break;
+                            }
                             comsumptionFromEcobox = Convert.ToInt32(b[1]) * 256 + Convert.ToInt32(b[2]);
                             // The second read discards anything still buffered after the
                             // consumption reply.
