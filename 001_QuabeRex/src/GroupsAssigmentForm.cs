@@ -80,6 +80,8 @@ namespace QuabeRex
             this.baudrateModbus = baudrateModbus;
             this.parityModbus = parityModbus;
             this.stopbitsModbus = stopbitsModbus;
+            this.readTimeout = readTimeout;
+            this.writeTimeout = writeTimeout;
             
             this.Text = languageClass.getshowGroupAssigningPanelButtonText(this.language);
             groupsSelectionLabel.Text = languageClass.getGroupIDRadioButtonText(this.language);
