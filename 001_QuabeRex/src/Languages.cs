@@ -3351,7 +3351,7 @@ namespace QuabeRex
                 case "Russian":
                     return "Список регистрированных графиков (*.lrs)|*.lrs";
                 case "Czech":
-                    return "Seznam registrovaných harmonogramů (*. LRS) | *. LRS";
+                    return "Seznam registrovaných harmonogramů (*.lrs)|*.lrs";
                 case "French":
                     return "";
                 case "Spanish":
@@ -5435,11 +5435,11 @@ namespace QuabeRex
                 case "Slovak":
                     return "Svietidlo";
                 case "English":
-                    return "Group";
+                    return "Luminaire";
                 case "Russian":
-                    return "Группа";
+                    return "Лампа";
                 case "Czech":
-                    return "Skupina";
+                    return "Svítidlo";
                 case "French":
                     return "";
                 case "Spanish":
@@ -5449,7 +5449,7 @@ namespace QuabeRex
                 case "Ukrainian":
                     return "";
             }
-            return "Skupina";
+            return "Svietidlo";
         }
         /// <summary>
         /// Format string with no arguments. English comes from the fallback.
