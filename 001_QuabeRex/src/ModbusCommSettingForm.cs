@@ -72,6 +72,7 @@ namespace QuabeRex
         private CheckBox manualDetectionCheckBox;
         private Modulator manualModeModulator;
         private int timeout = 500;
+        private int softwareVersionRepeatCounter = 0;
         private Panel timeoutPanel;
         private NumericUpDown timeoutNumericUpDown;
         private Label label5;
@@ -573,6 +574,7 @@ namespace QuabeRex
             // type. The version and protocol fields then keep their earlier values.
             if (modbus.Open(serialPortName, this.baudrate, 8, this.parity, this.stopbits, this.timeout, this.timeout))
             {
+                softwareVersionRepeatCounter = 0;
                 if (getSoftwareVersion(modbus) == true)
                 {
                     softwareVersion = modbus.SoftwareVersion;
@@ -644,9 +646,10 @@ namespace QuabeRex
             }
             else
             {
-                if (modbus.InstructionExecutionState == InstructionExecutionState.FailedToSentData)
+                if (modbus.InstructionExecutionState == InstructionExecutionState.FailedToSentData && softwareVersionRepeatCounter < 10)
                 {
-                    getSoftwareVersion(modbus);
+                    softwareVersionRepeatCounter++;
+                    return getSoftwareVersion(modbus);
                 }
                 else if (modbus.InstructionExecutionState == InstructionExecutionState.Failed)
                 {
@@ -780,6 +783,7 @@ namespace QuabeRex
                 fullRangeDetectionCheckBox.Enabled = false;
                 fullRangeDetectionCheckBox.Checked = false;
                 timeoutPanel.Visible = true;
+                OKbutton.Enabled = false;
             }
             else
             {
@@ -788,6 +792,7 @@ namespace QuabeRex
                 allPortsRadioButton.Enabled = true;
                 fullRangeDetectionCheckBox.Enabled = true;
                 timeoutPanel.Visible = false;
+                serialPortsComboBox_SelectedIndexChanged(new object(), new EventArgs());
             }
         }
 
