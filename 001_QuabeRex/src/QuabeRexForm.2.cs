@@ -438,6 +438,8 @@ namespace QuabeRex
             realSimulationToolStripMenuItem.Checked = !realSimulationToolStripMenuItem.Checked;
         }
 
+        private bool isRetryingFailedSend = false;
+
         private void GraphPanel_IntensityChanged()
         {
             // Stop is disabled for the whole send, including retries, and enabled again only at
@@ -515,14 +517,32 @@ namespace QuabeRex
                     else if (this.modbus.InstructionExecutionState == InstructionExecutionState.FailedToSentData)
                     {
                         this.modbus.Close();
-                        // A failed send is retried by calling this method again, which reopens the
-                        // port and resends the current level.
-                        this.GraphPanel_IntensityChanged();
+                        // A failed send is retried once by calling this method again, which reopens
+                        // the port and resends the current level. A second failure stops the simulation.
+                        if (!this.isRetryingFailedSend)
+                        {
+                            this.isRetryingFailedSend = true;
+                            this.GraphPanel_IntensityChanged();
+                            this.isRetryingFailedSend = false;
+                        }
+                        else
+                        {
+                            this.stopSimulation();
+                        }
                     }
                     else if (this.modbus.InstructionExecutionState == InstructionExecutionState.Failed)
                     {
                         this.modbus.Close();
-                        this.GraphPanel_IntensityChanged();
+                        if (!this.isRetryingFailedSend)
+                        {
+                            this.isRetryingFailedSend = true;
+                            this.GraphPanel_IntensityChanged();
+                            this.isRetryingFailedSend = false;
+                        }
+                        else
+                        {
+                            this.stopSimulation();
+                        }
                     }
                     // This clears the sending flag only after every branch, including the nested
                     // retries, has returned.
