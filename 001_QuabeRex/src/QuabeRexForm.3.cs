@@ -86,8 +86,13 @@ namespace QuabeRex
         {
             if (!isChangingCountryFromCombobox)
             {
+                int offset = (int)offsetOfMidnightNumericUpDown.Value;
                 countryComboBox.SelectedIndex = -1;
-                graphPanel.CountryTimeOffset = (int)offsetOfMidnightNumericUpDown.Value;
+                isChangingCountryFromCombobox = true;
+                offsetOfMidnightNumericUpDown.Value = offset;
+                isChangingCountryFromCombobox = false;
+                graphPanel.CountryTimeOffset = offset;
+                graphPanel.Schedule.CountryOffset = offset;
                 graphPanel.Invalidate();
             }
         }
@@ -328,6 +333,7 @@ namespace QuabeRex
                 {
                     isCreatingNewFixedControlSchedule = true;
                     saveSchedule();
+                    isCreatingNewFixedControlSchedule = false;
                 }
                 else if (result == DialogResult.No)
                 {
@@ -372,6 +378,7 @@ namespace QuabeRex
                 {
                     isCreatingNewForcedMidnightSchedule = true;
                     saveSchedule();
+                    isCreatingNewForcedMidnightSchedule = false;
                 }
                 else if (result == DialogResult.No)
                 {
@@ -496,7 +503,7 @@ namespace QuabeRex
                 if (result == DialogResult.Yes)
                 {
                     saveSchedule();
-                    openSchedule();
+                    if (!graphPanel.Schedule.SaveFileName.Equals("")) openSchedule();
                 }
                 else if (result == DialogResult.No)
                 {
