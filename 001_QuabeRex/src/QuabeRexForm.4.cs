@@ -450,9 +450,10 @@ namespace QuabeRex
                                     else
                                         MessageBox.Show(languageClass.getMessageForInCorrectSentDataForErasingSchedule(language), applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                                    // Returns early, but comm.Close is not reached on this path.
+                                    // Returns early, closing the port first on this path.
                                     listOfTargetedIds.Clear();
                                     resetComponentsAfterSendingSchedule();
+                                    comm.Close();
                                     return;
                                 }
                                 else
