@@ -26,11 +26,13 @@ namespace QuabeRex {
                     modbus.WriteInstructionType = WriteInstruction.DIMM_BROADCAST;
                 }
 
-                // Both IDs are copied whatever addressing mode is chosen, so both text boxes must
-                // parse as UInt16. An empty or non-numeric box throws here before the port is
-                // opened.
-                modbus.LampId = Convert.ToUInt16(lampID2TextBox.Text);
-                modbus.Group = Convert.ToUInt16(groupIdTextBox.Text);
+                // Each ID is copied when its text box parses as UInt16. If the box of the chosen
+                // addressing mode does not parse, nothing starts and the port is not opened.
+                ushort lampIdValue, groupValue;
+                if (UInt16.TryParse(lampID2TextBox.Text, out lampIdValue)) modbus.LampId = lampIdValue;
+                else if (lampIDRadioButton.Checked == true) return;
+                if (UInt16.TryParse(groupIdTextBox.Text, out groupValue)) modbus.Group = groupValue;
+                else if (groupIDRadioButton.Checked == true) return;
 
                 // The port is opened only long enough to read the device state and is closed again
                 // right away. The live simulation itself is started by graphPanel, not in this
@@ -68,8 +70,11 @@ namespace QuabeRex {
             else if (deviceType == DeviceType.ECOBOX) { // ecobox
                 // These values are set before graphPanel gets comm, so the panel sees the
                 // addressing chosen at the moment of the click.
-                comm.LampID = Convert.ToInt32(lampID2TextBox.Text);
-                comm.GroupID = Convert.ToInt32(groupIdTextBox.Text);
+                int lampIdValue, groupIdValue;
+                if (Int32.TryParse(lampID2TextBox.Text, out lampIdValue)) comm.LampID = lampIdValue;
+                else if (lampIDRadioButton.Checked == true) return;
+                if (Int32.TryParse(groupIdTextBox.Text, out groupIdValue)) comm.GroupID = groupIdValue;
+                else if (groupIDRadioButton.Checked == true) return;
                 comm.IsBroadcastActive = broadcastRadioButton.Checked;
                 comm.IsGroupIdtActive = groupIDRadioButton.Checked;
                 // -1 is the value these handlers store into RealSimulationIntenzity whenever
@@ -381,8 +386,9 @@ namespace QuabeRex {
             // and playback is paused.
             if (comm.IsRealSimulationActive == true && isPlaying == false) {
                 if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Return) {
-                    comm.LampID = Convert.ToInt32(lampID2TextBox.Text);
-                    comm.GroupID = Convert.ToInt32(groupIdTextBox.Text);
+                    int lampIdValue, groupIdValue;
+                    if (Int32.TryParse(lampID2TextBox.Text, out lampIdValue)) comm.LampID = lampIdValue;
+                    if (Int32.TryParse(groupIdTextBox.Text, out groupIdValue)) comm.GroupID = groupIdValue;
                     comm.RealSimulationIntenzity = -1;
                 }
             }
