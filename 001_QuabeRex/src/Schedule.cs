@@ -379,8 +379,17 @@ namespace QuabeRex
         // Own clone-function other wise this class will not be cloned correctly
         public Schedule clone()
         {
-            return new Schedule(this.sepratationLines, this.intervalLines, this.language, this.fixedControlModeActive,
+            Schedule copy = new Schedule(this.sepratationLines, this.intervalLines, this.language, this.fixedControlModeActive,
                 this.forcedMidnightModeActive, this.startHour, this.fileName, this.lampId, this.sentScheduleDate, this.adaptivityBeforeMidnight, this.adaptivityAfterMidnight, this.is255Mode);
+            copy.scheduleName = this.scheduleName;
+            copy.scheduleDescription = this.scheduleDescription;
+            copy.scheduleId = this.scheduleId;
+            copy.countryOffset = this.countryOffset;
+            copy.indexOfCountry = this.indexOfCountry;
+            copy.switchDim2ModeActive = this.switchDim2ModeActive;
+            copy.switchDim3ModeActive = this.switchDim3ModeActive;
+            copy.indexOfSelectedTypeLamp = this.indexOfSelectedTypeLamp;
+            return copy;
         }
 
 
