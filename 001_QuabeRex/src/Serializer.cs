@@ -49,6 +49,31 @@ namespace QuabeRex
 
         sealed class typeconvertor: SerializationBinder
         {
+            private static Type checkedType(Type type)
+            {
+                if (type != null && !isAllowedType(type))
+                {
+                    throw new SerializationException("Type not allowed");
+                }
+                return type;
+            }
+
+            private static bool isAllowedType(Type type)
+            {
+                if (type == null) return false;
+                if (type.IsArray) return isAllowedType(type.GetElementType());
+                if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                {
+                    foreach (Type argument in type.GetGenericArguments())
+                    {
+                        if (!isAllowedType(argument)) return false;
+                    }
+                    type = type.GetGenericTypeDefinition();
+                }
+                if (type.Assembly == Assembly.GetExecutingAssembly()) return !typeof(Delegate).IsAssignableFrom(type);
+                if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(System.Drawing.Point)) return true;
+                return type.Assembly == typeof(object).Assembly && type.Namespace == "System.Collections.Generic";
+            }
 
             public override Type BindToType(string assemblyName, string typeName)
             {
@@ -90,7 +115,7 @@ namespace QuabeRex
                                                     assemblyName = System.Reflection.Assembly.GetExecutingAssembly().FullName;
                                                     typeName = typeName.Replace("QuabeRex 2", "ecs");
                                                     returntype = Type.GetType(String.Format("{0}, {1}", typeName, assemblyName));
-                                                    return returntype;
+                                                    return checkedType(returntype);
                                                 }
                                                 else
                                                 {
@@ -112,14 +137,18 @@ namespace QuabeRex
                     {
                         typeName = typeName.Replace("QuabeRex 2", "ecs");
                         returntype = Type.GetType(String.Format("{0}, {1}", typeName, assemblyName));
-                        return returntype;
+                        return checkedType(returntype);
                     }
                 }
 
 
 
 
-                return returntype;
+                if (returntype == null)
+                {
+                    returntype = Type.GetType(String.Format("{0}, {1}", typeName, assemblyName));
+                }
+                return checkedType(returntype);
 
 
             }
