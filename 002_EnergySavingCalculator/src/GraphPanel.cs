@@ -1844,13 +1844,13 @@ namespace EnergySavingCalculator {
                                     separationLines[realIndexOfInterval].StartPointOfLine = new Point(newPositionOfEndOfInterval, startY);
                                     separationLines[realIndexOfInterval].EndPointOfLine = new Point(newPositionOfEndOfInterval, endY);
                                 }
-                                else if (realIntervalCount(SideOfInterval.Left) < 6 && forcedMidnightModeActive && realIndexOfInterval < 6) {
+                                else if (realIntervalCount(SideOfInterval.Left) < 6 && forcedMidnightModeActive && e.ColumnIndex < 6) {
                                     int startY = separationLines[realIndexOfInterval].StartPointOfLine.Y;
                                     int endY = separationLines[realIndexOfInterval].EndPointOfLine.Y;
                                     separationLines[realIndexOfInterval].StartPointOfLine = new Point(newPositionOfEndOfInterval, startY);
                                     separationLines[realIndexOfInterval].EndPointOfLine = new Point(newPositionOfEndOfInterval, endY);
                                 }
-                                else if (realIntervalCount(SideOfInterval.Right) < 6 && forcedMidnightModeActive && realIndexOfInterval >= 6) {
+                                else if (realIntervalCount(SideOfInterval.Right) < 6 && forcedMidnightModeActive && e.ColumnIndex >= 6) {
                                     int startY = separationLines[realIndexOfInterval].StartPointOfLine.Y;
                                     int endY = separationLines[realIndexOfInterval].EndPointOfLine.Y;
                                     separationLines[realIndexOfInterval].StartPointOfLine = new Point(newPositionOfEndOfInterval, startY);
