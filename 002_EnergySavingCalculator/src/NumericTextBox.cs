@@ -24,7 +24,7 @@ namespace EnergySavingCalculator
 
             string keyInput = e.KeyChar.ToString();
 
-            if (!Text.Contains(",")) {
+            if (!Text.Contains(decimalSeparator)) {
                 countOfDecimalSeparators = 0;
             }
 
