@@ -62,6 +62,7 @@ namespace QuabeRex
         private bool isGettingComsumptionFromPanter = false;
         private bool isComsumptionFromPanterReceived = false;
         private int comsumptionFromPanter = 0;
+        private byte[] pendingConsumptionReply = null;
         private bool isSuccesslyOpened = false;
         private bool isStartedMeasuringConsumption = false;
         private bool isTestingDeviceConnection = false;
@@ -669,6 +670,14 @@ namespace QuabeRex
                 // Only the first byte is examined to choose the reply; any other bytes in the same
                 // read are dropped, except for 34.
                 byte[] array = Encoding.GetEncoding(1252).GetBytes(serialPort.ReadExisting());
+                if (pendingConsumptionReply != null)
+                {
+                    byte[] joined = new byte[pendingConsumptionReply.Length + array.Length];
+                    pendingConsumptionReply.CopyTo(joined, 0);
+                    array.CopyTo(joined, pendingConsumptionReply.Length);
+                    array = joined;
+                    pendingConsumptionReply = null;
+                }
                 
                 // Cleared on every read, so the overheat flag stays true only until the next reply
                 // other than 32.
@@ -873,8 +882,13 @@ namespace QuabeRex
 
                         case 34://zachytenie spotreby zoo simulácie rozpisu
                             // Big-endian value from the next two bytes, for example 1, 44 gives
-                            // 300. Throws if fewer than three bytes came in one read; the catch
-                            // then marks the device disconnected.
+                            // 300. If fewer than three bytes came in one read, they are kept and
+                            // joined with the next read.
+                            if (array.Length < 3)
+                            {
+                                pendingConsumptionReply = array;
+                                break;
+                            }
                             comsumptionFromPanter = Convert.ToInt32(array[1]) * 256 + Convert.ToInt32(array[2]);
                             // Drains the rest so leftover bytes are not read as the start of the
                             // next reply.
