@@ -62,6 +62,7 @@ namespace QuabeRex
         {
             // Turns the combo box position back into a country ID, which callers read through
             // StartUpIndexOfCountry.
+            if (countryComboBox.SelectedIndex < 0) return;
             startUpIndexOfCountry = listOfIDsOfCountriesForCombobox[countryComboBox.SelectedIndex];     //AKTUALNY INDEX VRACIAM
             DialogResult = System.Windows.Forms.DialogResult.OK;
         }
