@@ -381,10 +381,16 @@ namespace QuabeRex
 			// Closing first lets a restart reopen the port with the current port name and baud
 			// rate.
 			comm.Close();
-			// Convert.ToInt32 throws on empty or non-numeric text. This handler has no catch, so
-			// such input escapes before the port is opened.
-			comm.LampID = Convert.ToInt32(lampID2TextBox.Text);
-			comm.GroupID = Convert.ToInt32(groupIdTextBox.Text);
+			// Empty or non-numeric text in an ID box stops the start and resets the form before the
+			// port is opened.
+			int lampID, groupID;
+			if (!int.TryParse(lampID2TextBox.Text, out lampID) || !int.TryParse(groupIdTextBox.Text, out groupID))
+			{
+				stopSimulationButton_Click(sender, e);
+				return;
+			}
+			comm.LampID = lampID;
+			comm.GroupID = groupID;
 			comm.IsBroadcastActive = broadcastRadioButton.Checked;
 			comm.IsGroupIdtActive = groupIDRadioButton.Checked;
 			// -1 never equals a real intensity code, so the first tick always sends.
