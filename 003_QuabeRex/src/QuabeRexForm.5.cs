@@ -217,7 +217,9 @@ namespace QuabeRex
                     {
                         try
                         {
-                            countryComboBox.SelectedIndex = listOfIDsOfCountriesForCombobox.IndexOf(graphPanel.Schedule.IndexOfCountry);
+                            countryComboBox.SelectedIndex = listOfIDsOfCountriesForCombobox.Contains(graphPanel.Schedule.IndexOfCountry)
+                                ? listOfIDsOfCountriesForCombobox.IndexOf(graphPanel.Schedule.IndexOfCountry)
+                                : listOfIDsOfCountriesForCombobox.IndexOf(startUpIndexOfCountry);
                         }
                         catch (Exception ex)
                         {
@@ -505,7 +507,8 @@ namespace QuabeRex
                 comm.Close();
             }
 
-            quitThread = true;
+            if (!e.Cancel)
+                quitThread = true;
 
             //Last opened schedule;
             if (!e.Cancel)
@@ -521,7 +524,7 @@ namespace QuabeRex
                 }
                 catch (System.IO.DirectoryNotFoundException ex)
                 {
-                    System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BRILETOR\\");
+                    System.IO.Directory.CreateDirectory(Path.GetDirectoryName(scheduleFile));
                     serializer.serializeSchedule(scheduleFile, graphPanel.Schedule);
                 }
             }
@@ -548,7 +551,16 @@ namespace QuabeRex
                 if (comm.IsDeviceConnected)
                 {
                     comm.Intervals = intervals;
-                    comm.LampID = Convert.ToInt32(lampID1TextBox.Text);
+                    int lampID;
+                    if (!int.TryParse(lampID1TextBox.Text, out lampID))
+                    {
+                        isWattmeterWorking = true;
+                        comm.Close();
+                        MessageBox.Show(languageClass.getMessageForErrorDuringSendingIntervalsName(language, serialPortName),
+                               applicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+                    comm.LampID = lampID;
                     comm.IsBroadcastActive = broadcast1checkBox.Checked;
                     comm.IsSendingIntervalsActive = true;
                     comm.IsSentIdOfSchedule = false;
