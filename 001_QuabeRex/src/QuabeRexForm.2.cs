@@ -461,10 +461,10 @@ namespace QuabeRex
                 {
                     this.graphPanel.IsSendingData = true;
                     this.Cursor = Cursors.Arrow;
-                    // Convert.ToUInt16 throws on empty or non-numeric text and on values outside 0
-                    // to 65535, so the lamp and group boxes must hold valid numbers before a send.
-                    this.modbus.LampId = Convert.ToUInt16(this.lampID2TextBox.Text);
-                    this.modbus.Group = Convert.ToUInt16(this.groupIdTextBox.Text);
+                    // An ID box that does not parse as UInt16 leaves the ID sent before.
+                    ushort lampIdValue, groupValue;
+                    if (UInt16.TryParse(this.lampID2TextBox.Text, out lampIdValue)) this.modbus.LampId = lampIdValue;
+                    if (UInt16.TryParse(this.groupIdTextBox.Text, out groupValue)) this.modbus.Group = groupValue;
                     // The intensity is cast to ushort without a range check.
                     this.modbus.Level = (ushort)this.graphPanel.ActualIntenzityInRealSimulation;
 
@@ -568,8 +568,9 @@ namespace QuabeRex
                     // ECOBOX receives a code for the intensity rather than the raw level used for
                     // LumiboxSLM.
                     this.comm.RealSimulationIntenzity = this.graphPanel.CodeForActualIntenzityInRealSimulation;                   
-                    this.comm.LampID = Convert.ToInt32(this.lampID2TextBox.Text);
-                    this.comm.GroupID = Convert.ToInt32(this.groupIdTextBox.Text);
+                    int lampIdValue, groupIdValue;
+                    if (Int32.TryParse(this.lampID2TextBox.Text, out lampIdValue)) this.comm.LampID = lampIdValue;
+                    if (Int32.TryParse(this.groupIdTextBox.Text, out groupIdValue)) this.comm.GroupID = groupIdValue;
                     this.comm.IsBroadcastActive = this.broadcastRadioButton.Checked;
                     this.comm.IsGroupIdtActive = this.groupIDRadioButton.Checked;
                     // The comm object clears this flag when the exchange ends. The loop below

@@ -294,8 +294,9 @@ namespace QuabeRex {
                 // comm is updated only during a paused real simulation. The modbus instruction
                 // type is set in every case.
                 if (comm.IsRealSimulationActive == true && isPlaying == false) {
-                    comm.LampID = Convert.ToInt32(lampID2TextBox.Text);
-                    comm.GroupID = Convert.ToInt32(groupIdTextBox.Text);
+                    int lampIdValue, groupIdValue;
+                    if (Int32.TryParse(lampID2TextBox.Text, out lampIdValue)) comm.LampID = lampIdValue;
+                    if (Int32.TryParse(groupIdTextBox.Text, out groupIdValue)) comm.GroupID = groupIdValue;
                     comm.IsBroadcastActive = broadcastRadioButton.Checked;
                     comm.IsGroupIdtActive = groupIDRadioButton.Checked;
                     comm.RealSimulationIntenzity = -1;
@@ -318,16 +319,18 @@ namespace QuabeRex {
                 groupIdTextBox.Enabled = true;
                 lampID2TextBox.Enabled = false;
                 if (comm.IsRealSimulationActive == true && isPlaying == false) {
-                    comm.LampID = Convert.ToInt32(lampID2TextBox.Text);
-                    comm.GroupID = Convert.ToInt32(groupIdTextBox.Text);
+                    int lampIdValue, groupIdValue;
+                    if (Int32.TryParse(lampID2TextBox.Text, out lampIdValue)) comm.LampID = lampIdValue;
+                    if (Int32.TryParse(groupIdTextBox.Text, out groupIdValue)) comm.GroupID = groupIdValue;
                     comm.IsBroadcastActive = broadcastRadioButton.Checked;
                     comm.IsGroupIdtActive = groupIDRadioButton.Checked;
                     comm.RealSimulationIntenzity = -1;
                 }
                 modbus.WriteInstructionType = WriteInstruction.DIMM_GROUP;
-                // The group is pushed to modbus as soon as group mode is chosen, so groupIdTextBox
-                // must parse as UInt16 here.
-                modbus.Group = Convert.ToUInt16(groupIdTextBox.Text);
+                // The group is pushed to modbus as soon as group mode is chosen, when groupIdTextBox
+                // parses as UInt16.
+                ushort groupValue;
+                if (UInt16.TryParse(groupIdTextBox.Text, out groupValue)) modbus.Group = groupValue;
             }
             else {
                 groupIDRadioButton.ForeColor = SystemColors.ControlDarkDark;
@@ -341,14 +344,16 @@ namespace QuabeRex {
                 lampID2TextBox.Enabled = true;
                 groupIdTextBox.Enabled = false;
                 if (comm.IsRealSimulationActive == true && isPlaying == false) {
-                    comm.LampID = Convert.ToInt32(lampID2TextBox.Text);
-                    comm.GroupID = Convert.ToInt32(groupIdTextBox.Text);
+                    int lampIdValue, groupIdValue;
+                    if (Int32.TryParse(lampID2TextBox.Text, out lampIdValue)) comm.LampID = lampIdValue;
+                    if (Int32.TryParse(groupIdTextBox.Text, out groupIdValue)) comm.GroupID = groupIdValue;
                     comm.IsBroadcastActive = broadcastRadioButton.Checked;
                     comm.IsGroupIdtActive = groupIDRadioButton.Checked;
                     comm.RealSimulationIntenzity = -1;
                 }
                 modbus.WriteInstructionType = WriteInstruction.DIMM_ID;
-                modbus.LampId = Convert.ToUInt16(lampID2TextBox.Text);
+                ushort lampIdForModbus;
+                if (UInt16.TryParse(lampID2TextBox.Text, out lampIdForModbus)) modbus.LampId = lampIdForModbus;
             }
             else {
                 lampIDRadioButton.ForeColor = SystemColors.ControlDarkDark;
