@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -54,6 +55,31 @@ namespace QuabeRex.Tests
                 for (int i = 0; i < 100 && comm.IsSendingIntervalsActive; i++) Thread.Sleep(50);
                 Assert.False(comm.IsSendingIntervalsActive);
                 Assert.NotNull(standIn.WaitFor(line => line == "ECOBOX: schedule (fixed, checksum 180) to all lamps: 120 min at 164, 60 min at 255"));
+                comm.Close();
+            }
+        }
+
+        [Fact]
+        public void ForcedMidnightScheduleSendsItsStepsOneAfterAnother()
+        {
+            using (StandIn standIn = new StandIn("ecobox"))
+            {
+                Communication comm = new Communication();
+                Assert.True(detect(comm));
+                comm.Intervals = new List<Interval> { new Interval(120, 164, SideOfInterval.Left), new Interval(60, 255, SideOfInterval.Right) };
+                comm.IsFixedControlModeActive = false;
+                comm.IsForcedMidnightModeActive = true;
+                comm.IsBroadcastActive = true;
+                comm.AdaptivityBeforeMidnight = 20;
+                comm.AdaptivityAfterMidnight = 40;
+                comm.IdOfScheduleCode = 7;
+                comm.IsSendingIntervalsActive = true;
+                comm.sendStartByte();
+                for (int i = 0; i < 100 && comm.IsSendingIntervalsActive; i++) Thread.Sleep(50);
+                Assert.False(comm.IsSendingIntervalsActive);
+                Assert.Equal(new[] { "ECOBOX: single command: adaptivity before midnight = 20", "ECOBOX: single command: adaptivity after midnight = 40",
+                                     "ECOBOX: single command: schedule id = 7", "ECOBOX: schedule (forced midnight, checksum 180) to all lamps: 120 min at 164, 60 min at 255" },
+                             standIn.Lines.Where(line => line.StartsWith("ECOBOX: ")));
                 comm.Close();
             }
         }

@@ -84,6 +84,43 @@ namespace QuabeRex.Tests
         }
 
         [Fact]
+        public void MidnightOffsetTypedWhileACountryIsChosenReplacesTheCountry()
+        {
+            QuabeRexForm form = new QuabeRexForm(new string[0]);
+            ComboBox country = field<ComboBox>(form, "countryComboBox");
+            NumericUpDown offset = field<NumericUpDown>(form, "offsetOfMidnightNumericUpDown");
+            country.SelectedIndex = 0;
+            Assert.Equal(19, offset.Value);
+            offset.Value = 30;
+            Assert.Equal(-1, country.SelectedIndex);
+            Assert.Equal(30, offset.Value);
+            Assert.Equal(30, field<GraphPanel>(form, "graphPanel").Schedule.CountryOffset);
+        }
+        [Fact]
+        public void SaveCancelledBeforeANewScheduleKeepsTheWorkAndALaterSaveKeepsIt()
+        {
+            QuabeRexForm form = new QuabeRexForm(new string[0]);
+            GraphPanel panel = field<GraphPanel>(form, "graphPanel");
+            panel.IsNewScheduletWithoutChanges = false;
+            // The save question is answered Yes, the save-as dialog is cancelled.
+            Timer answer = new Timer { Interval = 50 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
+                    dialog.DialogResult = dialog.GetType().Name.Contains("MessageBox") ? DialogResult.Yes : DialogResult.Cancel;
+            };
+            answer.Start();
+            form.GetType().GetMethod("newScheduluForFixedControl", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            answer.Stop();
+            Assert.True(panel.ForcedMidnightRadioButtonChecked);
+
+            panel.Schedule.SaveFileName = Path.Combine(config, "night.ecsa");
+            Directory.CreateDirectory(config);
+            form.GetType().GetMethod("saveSchedule", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            Assert.True(panel.ForcedMidnightRadioButtonChecked);
+            Assert.True(File.Exists(panel.Schedule.SaveFileName));
+        }
+        [Fact]
         public void PrintedPageHoldsTheScheduleGraph()
         {
             QuabeRexForm form = new QuabeRexForm(new string[0]);

@@ -36,6 +36,14 @@ namespace QuabeRex.Tests
         }
 
         /// <summary>
+        /// Every line the stand-in printed so far, in order.
+        /// </summary>
+        public string[] Lines
+        {
+            get { lock (log) return log.ToArray(); }
+        }
+
+        /// <summary>
         /// The first line the stand-in printed that matches, waiting up to 5 s for it.
         /// </summary>
         public string WaitFor(Func<string, bool> match)
