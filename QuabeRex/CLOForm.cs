@@ -197,8 +197,8 @@ namespace QuabeRex
         private void setCLOModbus()
         {
             modbus.WriteInstructionType = WriteInstruction.SET_CLO;
-            modbus.InitialPowerInput = (ushort)initialPowerInputNmericUpDown.Value;;
-            modbus.PeriodToAchive100perc = (ushort)periodTo100percPowInNumericUpDown.Value;;
+            modbus.InitialPowerInput = (ushort)initialPowerInputNmericUpDown.Value;
+            modbus.PeriodToAchive100perc = (ushort)periodTo100percPowInNumericUpDown.Value;
             executeWriteInstruction();
         }
 
@@ -207,8 +207,8 @@ namespace QuabeRex
             // Deactivation reuses SET_CLO with 100% starting power and a zero period, not a
             // separate instruction.
             modbus.WriteInstructionType = WriteInstruction.SET_CLO;
-            modbus.InitialPowerInput = (ushort)100;
-            modbus.PeriodToAchive100perc = (ushort)0; ;
+            modbus.InitialPowerInput = 100;
+            modbus.PeriodToAchive100perc = 0;
             executeWriteInstruction();
         }
 
