@@ -375,7 +375,7 @@ namespace QuabeRex
         {
             if (groupToAssignTextBox.Text.Equals(""))
             {
-                groupToAssignTextBox.Text = tmpGroupToAssign.ToString(); ;
+                groupToAssignTextBox.Text = tmpGroupToAssign.ToString();
             }
         }
 
@@ -406,7 +406,7 @@ namespace QuabeRex
             }
             catch
             {
-                groupToAssignTextBox.Text = tmpGroupToAssign.ToString(); ;
+                groupToAssignTextBox.Text = tmpGroupToAssign.ToString();
             }
         }
 

@@ -173,7 +173,7 @@ namespace QuabeRex
 
         public void serializeHistoryOfSentSchedules(string filename, List<Schedule> historyOfSentSchedules)
         {
-            Stream writer = null; ;
+            Stream writer = null;
             try
             {
                 writer = File.Create(filename);
