@@ -21,7 +21,7 @@ namespace QuabeRex
         private Languages languageClass;
         private Communication comm;
         private NModbus4Communication modbus;
-        private bool retryingFailedSend = false;
+        private bool isRetryingFailedSend = false;
 
         public CLOForm(String comPortName, String language, String applicationName, DeviceType deviceType, int baudrateModbus, 
                        Parity parityModbus, StopBits stopbitsModbus, byte modulatorAddress, int readTimeout, int writeTimeout)
@@ -159,7 +159,7 @@ namespace QuabeRex
             catch
             { 
                 comm.IsSendingCLOActive = false;
-                try { comm.Close(); } catch { }
+                comm.Close();
                 enableComponents();
                 MessageBox.Show(languageClass.getMessageForInCorrectSentCLOSettings(language), applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -269,11 +269,11 @@ namespace QuabeRex
             else if (modbus.InstructionExecutionState == InstructionExecutionState.FailedToSentData)
             {
                 // A failed send repeats the whole write once.
-                if (!retryingFailedSend)
+                if (!isRetryingFailedSend)
                 {
-                    retryingFailedSend = true;
+                    isRetryingFailedSend = true;
                     executeWriteInstruction();
-                    retryingFailedSend = false;
+                    isRetryingFailedSend = false;
                 }
                 else
                 {

@@ -60,7 +60,6 @@ namespace QuabeRex
 
             private static bool isAllowedType(Type type)
             {
-                if (type == null) return false;
                 if (type.IsArray) return isAllowedType(type.GetElementType());
                 if (type.IsGenericType && !type.IsGenericTypeDefinition)
                 {
