@@ -127,10 +127,9 @@ namespace QuabeRex
                     // abort flag breaks it.
                     if (executeWriteInstruction((ushort)listOfTargetedIds[i]))
                     {
-                        // One history entry is added and the whole history file is rewritten for
-                        // each successful target. Sending to 10 lamps appends 10 identical entries
-                        // and saves 10 times.
-                        historyOfSentSchedules.Add(graphPanel.getScheduleForSavingHistory(scheduleName, 0));
+                        // One history entry, carrying its target (0 for broadcast), is added and
+                        // the whole history file is rewritten for each successful target.
+                        historyOfSentSchedules.Add(graphPanel.getScheduleForSavingHistory(scheduleName, listOfTargetedIds[i]));
                         saveHistoryOfSentSchedules();
                         i++;
                     }
@@ -280,7 +279,7 @@ namespace QuabeRex
                 else
                 {
                     installingSequenceLabel.Text = languageClass.getMessageForInstructionFailedToExecuteShortLumiboxSLM(language);
-                    toolTip1.SetToolTip(installingSequenceLabel, languageClass.getMessageForStateOfDevice(language, languageClass.getState(language, modbus.PntState)));
+                    toolTip1.SetToolTip(installingSequenceLabel, languageClass.getMessageForStateOfDevice(language, languageClass.getState(language, modbus.PntStateAfterSending)));
                     wait(2000);
                     return executeWriteInstruction(id);
                 }
@@ -359,12 +358,11 @@ namespace QuabeRex
                         comm.Intervals = intervals;
                         comm.AdaptivityBeforeMidnight = (byte)adaptivityBeforeMidnightNumericUpDown.Value;
                         comm.AdaptivityAfterMidnight = (byte)adaptivityAfterMidnightNumericUpDown.Value;
-                        // The schedule id byte is set but flagged as not sent. Both adaptivity
-                        // values are flagged to be sent. The casts assume the up-downs stay within
-                        // 0–255.
+                        // The schedule id byte and both adaptivity values are set and flagged
+                        // as not sent yet. The casts assume the up-downs stay within 0–255.
                         comm.IsSentIdOfSchedule = false;
-                        comm.IsSentAdaptivityAfterMidnight = true;
-                        comm.IsSentAdaptivityBeforeMidnight = true;
+                        comm.IsSentAdaptivityAfterMidnight = false;
+                        comm.IsSentAdaptivityBeforeMidnight = false;
                         comm.IdOfScheduleCode = (byte)evidenceOfSchedules.ListOfRegisteredScheduled[evidenceOfSchedulesComboBox.SelectedIndex].ScheduleId;
 
                     }
@@ -466,7 +464,7 @@ namespace QuabeRex
                             {
                                 if (isSending)
                                 {
-                                    historyOfSentSchedules.Add(graphPanel.getScheduleForSavingHistory(scheduleName, 0));
+                                    historyOfSentSchedules.Add(graphPanel.getScheduleForSavingHistory(scheduleName, listOfTargetedIds[i]));
                                     saveHistoryOfSentSchedules();
                                 }
                                 // Only a transfer that finished within the timeout advances to the
