@@ -217,11 +217,12 @@ namespace QuabeRex
         }
 
         /// <summary>
-        /// Runs an instruction, which sets its own result; a slave exception gives Failed, any
-        /// other error FailedToSentData.
+        /// Runs an instruction, which sets its own result; a slave exception gives Failed with its
+        /// code, any other error FailedToSentData. Each instruction starts with no code.
         /// </summary>
         private void runInstruction(ThreadStart instruction)
         {
+            SlaveExceptionCode = 0;
             try
             {
                 instruction();
