@@ -3,6 +3,7 @@
 
     device_standin.py ecobox  [--tty PATH] [--silent] [--relay MS]
     device_standin.py lumibox [--tty PATH] [--addresses 1,2] [--silent] [--not-ready] [--exception CODE]
+                              [--state-after-write STATE]
 
 It opens one end of a socat pty pair as a plain file and answers there:
 - ecobox: the ECOBOX byte protocol. 0x1A is answered with 0x1E (ACK); each complete command
@@ -12,7 +13,7 @@ It opens one end of a socat pty pair as a plain file and answers there:
 - lumibox: a LUMIBOX SLM modulator, a Modbus RTU slave at the given addresses. FC03 reads the
   state (0x6400), software version (0x6600) and SSI protocol (0x7A00); FC16 writes an
   instruction at code << 8, which is printed decoded and kept, after which the state reads
-  CODING for a few polls and then OK.
+  CODING for a few polls and then OK, or the state --state-after-write gives (a failed coding).
 --silent answers nothing, --not-ready reports MISSING_POWER_SUPPLY, --exception answers every
 write with that Modbus exception code.
 """
@@ -123,6 +124,7 @@ def with_crc(frame):
 def run_lumibox(fd, args):
     addresses = [int(a) for a in args.addresses.split(",")]
     coding_polls = {a: 0 for a in addresses}
+    state_after_coding = {a: 1 for a in addresses}
     written = {}
     buffer = b""
     while True:
@@ -151,7 +153,7 @@ def run_lumibox(fd, args):
                     coding_polls[address] -= 1
                     state = 4
                 else:
-                    state = 1
+                    state = state_after_coding[address]
                 registers = [state, 0x80]
             elif start == 0x6600:
                 registers = [0x0103]
@@ -176,6 +178,7 @@ def run_lumibox(fd, args):
                 continue
             written[start] = values
             coding_polls[address] = 2
+            state_after_coding[address] = args.state_after_write
             os.write(fd, with_crc(list(frame[:6])))
         else:
             os.write(fd, with_crc([address, function | 0x80, 1]))
@@ -190,6 +193,7 @@ def main():
     parser.add_argument("--relay", type=int, default=300)
     parser.add_argument("--not-ready", action="store_true")
     parser.add_argument("--exception", type=int, default=0)
+    parser.add_argument("--state-after-write", type=int, default=1)
     args = parser.parse_args()
     fd = os.open(args.tty, os.O_RDWR | os.O_NOCTTY)
     tty.setraw(fd)

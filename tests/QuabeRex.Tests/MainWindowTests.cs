@@ -32,6 +32,56 @@ namespace QuabeRex.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        private static void click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Clicks the program's handler while a timer runs onTick and answers each message box
+        /// Yes (an OK box closes); returns the last message's text (Mono's MessageBoxForm).
+        /// </summary>
+        private static string click(Form form, string handler, Action onTick)
+        {
+            string message = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                onTick();
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (box == null) return;
+                message = field<string>(box, "msgbox_text");
+                box.DialogResult = DialogResult.Yes;
+            };
+            timer.Start();
+            click(form, handler);
+            timer.Stop();
+            return message;
+        }
+
+        /// <summary>
+        /// The main window with its device on the stand-in's port, as Connect leaves it.
+        /// </summary>
+        private static QuabeRexForm connectedTo(DeviceType device)
+        {
+            QuabeRexForm form = new QuabeRexForm(new string[0]);
+            form.GetType().GetField("serialPortName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, StandIn.PortName);
+            form.GetType().GetField("deviceType", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, device);
+            field<NModbus4Communication>(form, "modbus").ModulatorAddress = 1;
+            return form;
+        }
+
+        /// <summary>
+        /// Answers the registration form that Install opens for a schedule not registered yet.
+        /// </summary>
+        private static void registerAs(string name)
+        {
+            RegisterScheduleForm register = Application.OpenForms.OfType<RegisterScheduleForm>().FirstOrDefault();
+            if (register == null) return;
+            register.Controls.OfType<TextBox>().First().Text = name;
+            register.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+        }
+
         [Fact]
         public void StartsWithANewForcedMidnightScheduleOrTheFileGivenAsArgument()
         {
@@ -103,15 +153,11 @@ namespace QuabeRex.Tests
             GraphPanel panel = field<GraphPanel>(form, "graphPanel");
             panel.IsNewScheduletWithoutChanges = false;
             // The save question is answered Yes, the save-as dialog is cancelled.
-            Timer answer = new Timer { Interval = 50 };
-            answer.Tick += (sender, e) =>
+            click(form, "newScheduluForFixedControl", () =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
-                    dialog.DialogResult = dialog.GetType().Name.Contains("MessageBox") ? DialogResult.Yes : DialogResult.Cancel;
-            };
-            answer.Start();
-            form.GetType().GetMethod("newScheduluForFixedControl", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-            answer.Stop();
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible && !f.GetType().Name.Contains("MessageBox")).ToList())
+                    dialog.DialogResult = DialogResult.Cancel;
+            });
             Assert.True(panel.ForcedMidnightRadioButtonChecked);
 
             panel.Schedule.SaveFileName = Path.Combine(config, "night.ecsa");
@@ -139,31 +185,67 @@ namespace QuabeRex.Tests
         {
             using (StandIn standIn = new StandIn("ecobox"))
             {
-                QuabeRexForm form = new QuabeRexForm(new string[0]);
-                form.GetType().GetField("serialPortName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, StandIn.PortName);
-                form.GetType().GetField("deviceType", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, DeviceType.ECOBOX);
+                QuabeRexForm form = connectedTo(DeviceType.ECOBOX);
                 field<ComboBox>(form, "regulationModeComboBox").SelectedIndex = 1;
                 field<TextBox>(form, "lampIdsRangeTextBox").Text = "1-40";
-                string message = null;
-                // The program's own click handlers: Abort while the third lamp is being served,
-                // then the result box is answered.
-                Action<string> click = name => form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                Timer clicker = new Timer { Interval = 50 };
-                clicker.Tick += (sender, e) =>
+                // Abort while the third lamp is being served.
+                string message = click(form, "eraseScheduleButton_Click", () =>
                 {
-                    if (field<Button>(form, "abortErasingButton").Enabled && field<Label>(form, "installingSequenceLabel").Text.EndsWith("ID 3...")) click("abortErasingButton_Click");
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                    if (box == null) return;
-                    message = field<string>(box, "msgbox_text");
-                    box.Close();
-                };
-                clicker.Start();
-                click("eraseScheduleButton_Click");
-                clicker.Stop();
+                    if (field<Button>(form, "abortErasingButton").Enabled && field<Label>(form, "installingSequenceLabel").Text.EndsWith("ID 3...")) click(form, "abortErasingButton_Click");
+                });
                 Assert.EndsWith("terminated.\nSequence was successufully sent for IDs: 1, 2, 3.", message);
                 Assert.NotNull(standIn.WaitFor(line => line == "ECOBOX: remove schedule from lamp 3"));
                 Assert.Null(standIn.WaitFor(line => line == "ECOBOX: remove schedule from lamp 4"));
             }
+        }
+
+        [Fact]
+        public void ForcedMidnightInstallToLampIdsGivesEachLampItsAdaptivityAndItsHistoryEntry()
+        {
+            using (StandIn standIn = new StandIn("ecobox"))
+            {
+                QuabeRexForm form = connectedTo(DeviceType.ECOBOX);
+                field<NumericUpDown>(form, "adaptivityBeforeMidnightNumericUpDown").Value = 20;
+                field<NumericUpDown>(form, "adaptivityAfterMidnightNumericUpDown").Value = 40;
+                field<ComboBox>(form, "regulationModeComboBox").SelectedIndex = 1;
+                field<TextBox>(form, "lampIdsRangeTextBox").Text = "5-6";
+                string message = click(form, "sendDataButton_Click", () => registerAs("Winter"));
+                Assert.Contains("success", message);
+                foreach (int lamp in new[] { 5, 6 })
+                {
+                    string[] sent = standIn.Lines.Where(line => line.StartsWith("ECOBOX: ")).ToArray();
+                    int schedule = Array.FindIndex(sent, line => line.Contains("to lamp " + lamp + ":"));
+                    Assert.Equal(new[] { "ECOBOX: single command: adaptivity before midnight = 20", "ECOBOX: single command: adaptivity after midnight = 40",
+                                         "ECOBOX: single command: schedule id = 1" }, sent.Skip(schedule - 3).Take(3));
+                }
+                Assert.Equal(new[] { 5, 6 }, field<System.Collections.Generic.List<Schedule>>(form, "historyOfSentSchedules").Select(s => s.LampId));
+            }
+        }
+
+        [Fact]
+        public void LumiboxInstallFailureShowsItsOwnReasonEachTime()
+        {
+            QuabeRexForm form = connectedTo(DeviceType.LumiboxSLM);
+            Label label = field<Label>(form, "installingSequenceLabel");
+            Languages texts = new Languages();
+            // Install, and abort once the label shows the failure (or after 10 s); returns its tooltip.
+            Func<string, string> failedInstall = failure =>
+            {
+                string reason = null;
+                DateTime deadline = DateTime.Now.AddSeconds(10);
+                click(form, "sendDataButton_Click", () =>
+                {
+                    registerAs("Winter");
+                    if (reason == null && label.Text == failure) reason = field<ToolTip>(form, "toolTip1").GetToolTip(label);
+                    if ((reason != null || DateTime.Now > deadline) && field<Button>(form, "abortSendingSequenceButton").Enabled) click(form, "abortSendingSequenceButton_Click");
+                });
+                return reason;
+            };
+            using (new StandIn("lumibox --exception 3"))
+                Assert.EndsWith("Illegal_data", failedInstall(texts.getMessageForExecutionOfInstructionFailed("English")));
+            using (new StandIn("lumibox --state-after-write 7"))
+                Assert.Equal(texts.getMessageForStateOfDevice("English", texts.getState("English", ModulatorState.OTHER_ERROR)),
+                             failedInstall(texts.getMessageForInstructionFailedToExecuteShortLumiboxSLM("English")));
         }
     }
 }
