@@ -284,7 +284,7 @@ namespace QuabeRex {
 
         /// <summary>
         /// Splits the interval under X into two with its level and puts a separator at X. Refused
-        /// on a separator, and when the side would hold more intervals than the ECOBOX takes.
+        /// on a separator, and when the side would then hold more intervals than the ECOBOX takes.
         /// </summary>
         private bool addSeparationLineAndMakeIntervals(int mouseCoursorX) {
             int indexOfOldInterval = getIntervalNumber(mouseCoursorX);
@@ -292,14 +292,17 @@ namespace QuabeRex {
                 || intervalLines[indexOfOldInterval].EndPointOfLine.X - mouseCoursorX < separationLinesChangingSensitivity) return false;
             IntervalLine oldInterval = intervalLines[indexOfOldInterval];
             SideOfInterval side = oldInterval.SideOfInterval;
-            if (realIntervalCount(side) >= maxNumberOfIntervals() && calculateRealInterval(oldInterval) <= 240) {
-                showPopUp(languageClass.getMessageForMaximumNumberOfIntervalsText(language, maxNumberOfIntervals()));
-                return false;
-            }
             separationLines.Add(new Line(new Point(mouseCoursorX, topY), new Point(mouseCoursorX, bottomY)));
             separationLines.Sort((l1, l2) => l1.StartPointOfLine.X.CompareTo(l2.StartPointOfLine.X));
             intervalLines[indexOfOldInterval] = new IntervalLine(oldInterval.StartPointOfLine, new Point(mouseCoursorX - separationLineWidth / 2 - 1, topY), oldInterval.HeightOfReducedIntenzity, side);
             intervalLines.Insert(indexOfOldInterval + 1, new IntervalLine(new Point(mouseCoursorX + separationLineWidth / 2 + 1, topY), oldInterval.EndPointOfLine, oldInterval.HeightOfReducedIntenzity, side));
+            if (realIntervalCount(side) > maxNumberOfIntervals()) {
+                separationLines.RemoveAt(indexOfOldInterval + 1);
+                intervalLines.RemoveAt(indexOfOldInterval + 1);
+                intervalLines[indexOfOldInterval] = oldInterval;
+                showPopUp(languageClass.getMessageForMaximumNumberOfIntervalsText(language, maxNumberOfIntervals()));
+                return false;
+            }
             isNewScheduletWithoutChanges = false;
             return true;
         }
@@ -321,20 +324,25 @@ namespace QuabeRex {
         }
 
         /// <summary>
-        /// Moves separator i to X, between its neighbours and on its own side of midnight.
+        /// Moves separator i to X, between its neighbours and on its own side of midnight; a move
+        /// that leaves its side over the interval cap is refused and everything stays as it was.
         /// </summary>
         private void changeSeparationLinePosition(int indexOfLine, int x) {
             int min = separationLines[indexOfLine - 1].StartPointOfLine.X + separationLinesChangingSensitivity;
             int max = separationLines[indexOfLine + 1].StartPointOfLine.X - separationLinesChangingSensitivity;
             x = Math.Max(min, Math.Min(max, x));
             int oldX = separationLines[indexOfLine].StartPointOfLine.X;
+            Point oldEnd = intervalLines[indexOfLine - 1].EndPointOfLine, oldStart = intervalLines[indexOfLine].StartPointOfLine;
             separationLines[indexOfLine].StartPointOfLine = new Point(x, topY);
             separationLines[indexOfLine].EndPointOfLine = new Point(x, bottomY);
             intervalLines[indexOfLine - 1].EndPointOfLine = new Point(x - 1, topY);
             intervalLines[indexOfLine].StartPointOfLine = new Point(x + 1, topY);
             if (realIntervalCount(intervalLines[indexOfLine].SideOfInterval) > maxNumberOfIntervals()) {
                 showPopUp(languageClass.getMessageForMaximumNumberOfRealIntervalsText(language));
-                changeSeparationLinePosition(indexOfLine, oldX);
+                separationLines[indexOfLine].StartPointOfLine = new Point(oldX, topY);
+                separationLines[indexOfLine].EndPointOfLine = new Point(oldX, bottomY);
+                intervalLines[indexOfLine - 1].EndPointOfLine = oldEnd;
+                intervalLines[indexOfLine].StartPointOfLine = oldStart;
                 return;
             }
             isNewScheduletWithoutChanges = false;
