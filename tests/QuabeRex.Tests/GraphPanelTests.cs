@@ -90,6 +90,27 @@ namespace QuabeRex.Tests
         }
 
         [Fact]
+        public void SideAtItsIntervalCapRefusesASplitAndAMoveThatWouldPassIt()
+        {
+            MousePanel panel = new MousePanel();
+            panel.createNewForcedMidnightSchedule();
+            foreach (int x in new[] { 55, 70, 100, 480 }) panel.Click(x, 100);
+            Assert.Equal(new[] { 40, 55, 70, 100, 520, 1000 }, separatorsX(panel));
+            Assert.Equal(new[] { 54, 69, 99, 519 }, panel.IntervalLines.Take(4).Select(i => i.EndPointOfLine.X));
+
+            // As a schedule file over the cap holds it: 15/15/30/380/40 minutes before midnight.
+            panel.SeparationLines.Insert(4, new Line(new Point(480, 35), new Point(480, 335)));
+            panel.IntervalLines[3].EndPointOfLine = new Point(479, 35);
+            panel.IntervalLines.Insert(4, new IntervalLine(new Point(481, 35), new Point(519, 35), 0, SideOfInterval.Left));
+            panel.AddSeparationLineRadioButtonChecked = false;
+            panel.EditIntervalsRadioButtonChecked = true;
+            panel.Drag(100, 100, 110, 100);
+            Assert.Equal(new[] { 40, 55, 70, 100, 480, 520, 1000 }, separatorsX(panel));
+            Assert.Equal(99, panel.IntervalLines[2].EndPointOfLine.X);
+            Assert.Equal(101, panel.IntervalLines[3].StartPointOfLine.X);
+        }
+
+        [Fact]
         public void IntervalsForSendingAreLeftThenRightAndEcoboxPiecesStayWithin240Minutes()
         {
             MousePanel panel = new MousePanel();
