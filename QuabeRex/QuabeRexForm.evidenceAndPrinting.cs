@@ -45,8 +45,12 @@ namespace QuabeRex
                    if (dialog_result == System.Windows.Forms.DialogResult.Yes)
                    {
                        saveSchedule();
-                       evidenceOfSchedulesComboBox.SelectedIndex = selectedIndexBefore;
-                       openScheduleFromHistoryOfSentSchedules(evidenceOfSchedules.ListOfRegisteredScheduled[(evidenceOfSchedulesComboBox.SelectedIndex)].clone(), false);
+                       // A cancelled Save as leaves the work on screen, unsaved, and the combobox at -1.
+                       if (!graphPanel.Schedule.SaveFileName.Equals(""))
+                       {
+                           evidenceOfSchedulesComboBox.SelectedIndex = selectedIndexBefore;
+                           openScheduleFromHistoryOfSentSchedules(evidenceOfSchedules.ListOfRegisteredScheduled[(evidenceOfSchedulesComboBox.SelectedIndex)].clone(), false);
+                       }
                    }
                    else if (dialog_result == DialogResult.No)
                    {
@@ -216,7 +220,7 @@ namespace QuabeRex
             }
             else
             {
-                MessageBox.Show(languageClass.getMessageForImmpossibleToTestVersionOfScheduBecauseOfEmptyListOfRegisteredSchedules(language),
+                MessageBox.Show(languageClass.getMessageForErrorBecauseOfExceededMaximumOfRegisteredSequences(language),
                                applicationName,
                                MessageBoxButtons.OK,
                                MessageBoxIcon.Hand);
