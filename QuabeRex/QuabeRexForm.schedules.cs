@@ -365,6 +365,7 @@ namespace QuabeRex
             if (!isOpening)
             {
                 scheduleName = languageClass.getTextForNewSchedule(language);
+                this.Text = scheduleName + " - " + applicationName;
                 graphPanel.createNewFixedControlSchedule();
             }
         }
@@ -411,6 +412,7 @@ namespace QuabeRex
             if (!isOpening)
             {
                 scheduleName = languageClass.getTextForNewSchedule(language);
+                this.Text = scheduleName + " - " + applicationName;
                 adaptivityBeforeMidnightNumericUpDown.Value = 0;
                 adaptivityAfterMidnightNumericUpDown.Value = 0;
                 graphPanel.createNewForcedMidnightSchedule();
@@ -790,6 +792,7 @@ namespace QuabeRex
                         else
                         {
                             evidenceOfSchedulesComboBox.SelectedIndex = -1;
+                            isBlockedEvidenceCombobox = false;
                             return false;
                         }
                         isBlockedEvidenceCombobox = false;
