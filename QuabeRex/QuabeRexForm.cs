@@ -390,10 +390,10 @@ namespace QuabeRex
                 scheduleName = languageClass.getTextForNewSchedule(language);
             }
 
-            // The regulation combo box needs three items for SSI2 devices and two otherwise. These
-            // assignments replace existing entries and do not add new ones, so the items must
-            // already be there or the index throws.
-            if (deviceType == DeviceType.ECOBOX)
+            // The regulation combo box holds three items for SSI2 devices and two otherwise. These
+            // assignments replace existing entries and do not add new ones, so they follow the
+            // number of items it holds.
+            if (regulationModeComboBox.Items.Count < 3)
             {
                 regulationModeComboBox.Items[0] = languageClass.getBroadcastRadioButtonText(language);
                 regulationModeComboBox.Items[1] = languageClass.getLuminaireIDText(language);
