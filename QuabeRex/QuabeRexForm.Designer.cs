@@ -707,7 +707,7 @@ namespace QuabeRex
 			this.speedOfPlayingTrackBar.Size = new System.Drawing.Size(124, 23);
 			this.speedOfPlayingTrackBar.SmallChange = 2;
 			this.speedOfPlayingTrackBar.TabIndex = 32;
-			this.speedOfPlayingTrackBar.Value = 1;
+			this.speedOfPlayingTrackBar.Value = 5;
 			this.speedOfPlayingTrackBar.ValueChanged += new System.EventHandler(this.speedOfPlayingNumericUpDown_ValueChanged);
 			// 
 			// usedDaliTableLabel
