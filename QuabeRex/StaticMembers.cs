@@ -18,7 +18,7 @@ namespace QuabeRex
         public static string applicationName = "QuabeRex 3";
 
         /// <summary>
-        /// Two schedules are equal when their modes, adaptivity and all lines match.
+        /// Two schedules are equal when their modes, adaptivity and all lines with their levels match.
         /// </summary>
         public static bool compareSchedules(Schedule first, Schedule second)
         {
@@ -37,7 +37,8 @@ namespace QuabeRex
             }
             for (int i = 0; i < first.IntervalLines.Count; i++)
             {
-                if (first.IntervalLines[i].StartPointOfLine != second.IntervalLines[i].StartPointOfLine || first.IntervalLines[i].EndPointOfLine != second.IntervalLines[i].EndPointOfLine)
+                if (first.IntervalLines[i].StartPointOfLine != second.IntervalLines[i].StartPointOfLine || first.IntervalLines[i].EndPointOfLine != second.IntervalLines[i].EndPointOfLine
+                    || first.IntervalLines[i].HeightOfReducedIntenzity != second.IntervalLines[i].HeightOfReducedIntenzity)
                     return false;
             }
             return true;
