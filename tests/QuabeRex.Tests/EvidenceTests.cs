@@ -67,6 +67,17 @@ namespace QuabeRex.Tests
         }
 
         [Fact]
+        public void SchedulesThatDifferOnlyInTheirLevelsAreNotTheSame()
+        {
+            GraphPanel panel = new GraphPanel();
+            panel.createNewFixedControlSchedule();
+            Schedule dark = panel.getScheduleForSavingHistory("Dark", 0);
+            panel.IntervalLines[0].HeightOfReducedIntenzity = 150;
+            Assert.True(StaticMembers.compareSchedules(dark, dark.clone()));
+            Assert.False(StaticMembers.compareSchedules(dark, panel.getScheduleForSavingHistory("Dimmed", 0)));
+        }
+
+        [Fact]
         public void HistoryFormListsTheLampsItWasGivenAndOpensTheChosenSchedule()
         {
             List<Schedule> history = new List<Schedule>

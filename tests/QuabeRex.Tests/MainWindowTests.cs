@@ -38,10 +38,10 @@ namespace QuabeRex.Tests
         }
 
         /// <summary>
-        /// Clicks the program's handler while a timer runs onTick and answers each message box
-        /// Yes (an OK box closes); returns the last message's text (Mono's MessageBoxForm).
+        /// Runs the action while a timer runs onTick and answers each message box Yes (an OK box
+        /// closes); returns the last message's text (Mono's MessageBoxForm).
         /// </summary>
-        private static string click(Form form, string handler, Action onTick)
+        private static string answering(Action action, Action onTick)
         {
             string message = null;
             Timer timer = new Timer { Interval = 50 };
@@ -54,9 +54,23 @@ namespace QuabeRex.Tests
                 box.DialogResult = DialogResult.Yes;
             };
             timer.Start();
-            click(form, handler);
+            action();
             timer.Stop();
             return message;
+        }
+
+        private static string click(Form form, string handler, Action onTick)
+        {
+            return answering(() => click(form, handler), onTick);
+        }
+
+        /// <summary>
+        /// Cancels every dialog but the main window and message boxes: a file dialog, a form.
+        /// </summary>
+        private static void cancelDialogs(Form form)
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible && !f.GetType().Name.Contains("MessageBox")).ToList())
+                dialog.DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>
@@ -102,6 +116,8 @@ namespace QuabeRex.Tests
             Assert.True(openedPanel.FixedControlActive);
             Assert.Equal(90, openedPanel.IntervalLines.Single().HeightOfReducedIntenzity);
             Assert.StartsWith("Night - ", opened.Text);
+            click(opened, "newScheduleForForcedMidnight");
+            Assert.StartsWith(new Languages().getTextForNewSchedule(field<string>(opened, "language")) + " - ", opened.Text);
         }
 
         [Fact]
@@ -153,11 +169,7 @@ namespace QuabeRex.Tests
             GraphPanel panel = field<GraphPanel>(form, "graphPanel");
             panel.IsNewScheduletWithoutChanges = false;
             // The save question is answered Yes, the save-as dialog is cancelled.
-            click(form, "newScheduluForFixedControl", () =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible && !f.GetType().Name.Contains("MessageBox")).ToList())
-                    dialog.DialogResult = DialogResult.Cancel;
-            });
+            click(form, "newScheduluForFixedControl", () => cancelDialogs(form));
             Assert.True(panel.ForcedMidnightRadioButtonChecked);
 
             panel.Schedule.SaveFileName = Path.Combine(config, "night.ecsa");
@@ -166,6 +178,73 @@ namespace QuabeRex.Tests
             Assert.True(panel.ForcedMidnightRadioButtonChecked);
             Assert.True(File.Exists(panel.Schedule.SaveFileName));
         }
+        [Fact]
+        public void RegisterComboKeepsUnsavedWorkAndStaysFreeWhenASaveOrRegistrationIsCancelledAndAFullRegisterSaysSo()
+        {
+            QuabeRexForm form = connectedTo(DeviceType.ECOBOX);
+            GraphPanel panel = field<GraphPanel>(form, "graphPanel");
+            ComboBox combo = field<ComboBox>(form, "evidenceOfSchedulesComboBox");
+            panel.IntervalLines[0].HeightOfReducedIntenzity = 90;
+            click(form, "scheduleRegistrationToolStripMenuItem_Click", () => registerAs("Summer"));
+            click(form, "newScheduleForForcedMidnight");
+            Assert.Equal(-1, combo.SelectedIndex);
+
+            // Install asks to register the schedule first; the registration is cancelled.
+            click(form, "sendDataButton_Click", () => cancelDialogs(form));
+            answering(() => combo.SelectedIndex = 0, () => { });
+            Assert.Equal(90, panel.IntervalLines[0].HeightOfReducedIntenzity);
+
+            // Unsaved work, a pick, Yes to "save?", and the Save as dialog cancelled.
+            panel.IntervalLines[0].HeightOfReducedIntenzity = 40;
+            panel.IsNewScheduletWithoutChanges = false;
+            click(form, "refreshTimeForChangesInScheme_Tick");
+            answering(() => combo.SelectedIndex = 0, () => cancelDialogs(form));
+            Assert.Equal(40, panel.IntervalLines[0].HeightOfReducedIntenzity);
+            Assert.Equal(-1, combo.SelectedIndex);
+
+            EvidenceOfSchedules evidence = field<EvidenceOfSchedules>(form, "evidenceOfSchedules");
+            foreach (int id in evidence.getAvailableSchedulesIDs()) evidence.ListOfRegisteredScheduled.Add(new Schedule { ScheduleId = id });
+            Assert.Equal(new Languages().getMessageForErrorBecauseOfExceededMaximumOfRegisteredSequences(field<string>(form, "language")),
+                         click(form, "scheduleRegistrationToolStripMenuItem_Click", () => { }));
+        }
+
+        [Fact]
+        public void LanguageChangesAfterAnEcoboxConnectionAndACancelledConnect()
+        {
+            using (new StandIn("ecobox"))
+            {
+                QuabeRexForm form = new QuabeRexForm(new string[0]);
+                bool chosen = false;
+                click(form, "communicationSettingToolStripMenuItem_Click", () =>
+                {
+                    ChooseDeviceForm choose = Application.OpenForms.OfType<ChooseDeviceForm>().FirstOrDefault();
+                    CommunicationSetting search = Application.OpenForms.OfType<CommunicationSetting>().FirstOrDefault();
+                    // Posted, so the search it opens runs outside this tick.
+                    if (choose != null && !chosen) { chosen = true; choose.BeginInvoke((Action)choose.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick); }
+                    else if (search != null && field<ComboBox>(search, "serialPortsComboBox").Items.Count > 0 && field<Button>(search, "OKbutton").Enabled)
+                        field<Button>(search, "OKbutton").PerformClick();
+                });
+                Assert.Equal(DeviceType.ECOBOX, field<DeviceType>(form, "deviceType"));
+                click(form, "communicationSettingToolStripMenuItem_Click", () => cancelDialogs(form));
+                Assert.Equal(DeviceType.NotSelected, field<DeviceType>(form, "deviceType"));
+
+                Languages texts = new Languages();
+                field<RadioButton>(form, "russianLanguageRadioButton").Checked = true;
+                Assert.Equal(new[] { texts.getBroadcastRadioButtonText("Russian"), texts.getLuminaireIDText("Russian") }, field<ComboBox>(form, "regulationModeComboBox").Items.Cast<string>());
+                Assert.Equal(texts.getTextForNewSchedule("Russian") + " - QuabeRex 3", form.Text);
+                Assert.True(field<ToolStripMenuItem>(form, "russianLanguageToolStripMenuItem").Checked);
+            }
+        }
+
+        [Fact]
+        public void SpeedBarStartsAtThePlayingIntervalSoAStepFasterPlaysFaster()
+        {
+            QuabeRexForm form = new QuabeRexForm(new string[0]);
+            int interval = field<int>(form, "intervalOfPlaying");
+            field<TrackBar>(form, "speedOfPlayingTrackBar").Value++;
+            Assert.True(field<int>(form, "intervalOfPlaying") < interval);
+        }
+
         [Fact]
         public void PrintedPageHoldsTheScheduleGraph()
         {
