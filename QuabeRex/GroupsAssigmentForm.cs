@@ -128,8 +128,8 @@ namespace QuabeRex
 
                     if (comm.IsDeviceConnected)
                     {
-                        comm.LampID = System.Convert.ToInt32(lampID3TextBox.Text);
-                        comm.GroupToAssign = System.Convert.ToInt32(groupToAssignTextBox.Text);
+                        comm.LampID = tmpLampId;
+                        comm.GroupToAssign = tmpGroupToAssign;
                         comm.IsGroupSettingForBallastActive = true;
                         DateTime inputTime1 = DateTime.Now;
                         bool isTimeProblem = false;
@@ -193,14 +193,14 @@ namespace QuabeRex
 
         /// <summary>
         /// Sets the instruction type and its parameters on the shared Modbus object before handing
-        /// it to executeWriteInstruction. Both values have already been clamped into UInt16 range
-        /// by the TextChanged handlers.
+        /// it to executeWriteInstruction. Both values are the boxes' last valid ones, already
+        /// clamped into UInt16 range by the TextChanged handlers, so an empty box sends its last.
         /// </summary>
         private void assignOneGroupModbus()
         {
             modbus.WriteInstructionType = WriteInstruction.ASSIGN_GROUP;
-            modbus.LampId = System.Convert.ToUInt16(lampID3TextBox.Text);
-            modbus.Group = System.Convert.ToUInt16(groupToAssignTextBox.Text);
+            modbus.LampId = (ushort)tmpLampId;
+            modbus.Group = (ushort)tmpGroupToAssign;
             StaticMembers.executeWriteInstruction(modbus, language, serialPortName, applicationName);
         }
         
@@ -234,7 +234,7 @@ namespace QuabeRex
 
                     if (comm.IsDeviceConnected)
                     {
-                        comm.LampID = System.Convert.ToInt32(lampID3TextBox.Text);
+                        comm.LampID = tmpLampId;
                         comm.IsRemovingAllGroupsActive = true;
                         DateTime inputTime1 = DateTime.Now;
                         bool isTimeProblem = false;
@@ -297,7 +297,7 @@ namespace QuabeRex
         private void eraseAllGroupsModbus()
         {
             modbus.WriteInstructionType = WriteInstruction.REMOVE_ALL_GROUP;
-            modbus.LampId = System.Convert.ToUInt16(lampID3TextBox.Text);
+            modbus.LampId = (ushort)tmpLampId;
             StaticMembers.executeWriteInstruction(modbus, language, serialPortName, applicationName);
         }
 
