@@ -5177,8 +5177,8 @@ namespace QuabeRex
             return string.Format("No serial COM port detected. Do you want to repeate detection? To continue without connected {0} device, press No.",deviceName);
         }
         /// <summary>
-        /// The deviceName parameter hides the field. Russian has its own case here and gets a
-        /// blank. Only English, null and unknown languages reach the English fallback.
+        /// The deviceName parameter hides the field. English, Russian, null and unknown languages
+        /// reach the English fallback.
         /// </summary>
         public string getMessageForFailedToReadData(string language,string deviceName)
         {
@@ -5188,8 +5188,6 @@ namespace QuabeRex
                     return string.Format("Načítanie informácií zo zariadenia {0} zlyhalo.",deviceName);
                 case "Czech":
                     return string.Format("Načtení informací ze zařízení {0} selhalo.", deviceName);
-                case "Russian":
-                    return "";
                 case "French":
                     return "";
                 case "Spanish":
