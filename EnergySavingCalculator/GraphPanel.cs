@@ -1423,6 +1423,7 @@ namespace EnergySavingCalculator {
             countryOffset = schedule.CountryOffset;
             if (forcedMidnightModeActive) returnValue = detectAndJoinIntervalsAroundsMiddleSepparationLine();
             createTable();
+            calculateAverageValueOfIntenzityDuringYearSimulation();
             updateTable();
 
             this.Invalidate();
@@ -1804,7 +1805,7 @@ namespace EnergySavingCalculator {
 
         /// <summary>
         /// An edit in row 0 changes the length of interval column - 1 by moving its right
-        /// separator. Rows 1 and 2 set that interval's level.
+        /// separator. Rows 1 and 2 set that interval's level. The table then shows the result.
         /// </summary>
         private void graphValuesDataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
             int realIndexOfInterval = getRealIndexOfInterval(e.ColumnIndex);
@@ -1899,6 +1900,8 @@ namespace EnergySavingCalculator {
                     }
             }
             isNewScheduletWithoutChanges = false;
+            calculateAverageValueOfIntenzityDuringYearSimulation();
+            updateTable();
             this.Invalidate();
         }
 
