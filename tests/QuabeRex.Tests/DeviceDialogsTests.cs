@@ -53,6 +53,46 @@ namespace QuabeRex.Tests
         }
 
         [Fact]
+        public void GroupsDialogSendsTheLastValidIdsForAnEmptyBoxAndFreesThePortAfterEachClick()
+        {
+            Languages texts = new Languages();
+            using (StandIn standIn = new StandIn("lumibox"))
+            {
+                GroupsAssigmentForm dialog = new GroupsAssigmentForm(StandIn.PortName, "English", "QuabeRex 3", DeviceType.LumiboxSLM, 9600, Parity.None, StopBits.One, 1, 300, 300);
+                string message = run(dialog, () =>
+                {
+                    field<TextBox>(dialog, "lampID3TextBox").Text = "7";
+                    field<TextBox>(dialog, "groupToAssignTextBox").Text = "12";
+                    field<TextBox>(dialog, "groupToAssignTextBox").Text = "";
+                    field<Button>(dialog, "assignGroupsButton").PerformClick();
+                });
+                Assert.NotNull(standIn.WaitFor(line => line == "LUMIBOX 1: ASSIGN_GROUP [7, 12]"));
+                Assert.Equal(texts.getMessageForCorrectAssigningGroupsToPanther("English"), message);
+            }
+            using (StandIn standIn = new StandIn("ecobox"))
+            {
+                GroupsAssigmentForm dialog = new GroupsAssigmentForm(StandIn.PortName, "English", "QuabeRex 3", DeviceType.ECOBOX, 9600, Parity.None, StopBits.One, 1, 300, 300);
+                string message = run(dialog, () =>
+                {
+                    field<TextBox>(dialog, "lampID3TextBox").Text = "9";
+                    field<TextBox>(dialog, "lampID3TextBox").Text = "";
+                    field<Button>(dialog, "eraseAllGroupsButton").PerformClick();
+                    field<Button>(dialog, "assignGroupsButton").PerformClick();
+                });
+                Assert.NotNull(standIn.WaitFor(line => line == "ECOBOX: remove all groups of lamp 9"));
+                Assert.NotNull(standIn.WaitFor(line => line == "ECOBOX: assign group 1 to lamp 9"));
+                Assert.Equal(texts.getMessageForCorrectAssigningGroupsToPanther("English"), message);
+            }
+        }
+
+        [Fact]
+        public void SoftwareVersionReadFailureHasATextInEveryLanguageOfTheProgram()
+        {
+            foreach (string language in new[] { "Slovak", "English", "Russian", "Czech" })
+                Assert.NotEqual("", new Languages().getMessageForFailedToReadData(language, StaticMembers.lumiboxSLM));
+        }
+
+        [Fact]
         public void PowerLimitThroughTheDialogReachesTheEcobox()
         {
             using (StandIn standIn = new StandIn("ecobox"))
