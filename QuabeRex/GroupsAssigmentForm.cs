@@ -193,8 +193,8 @@ namespace QuabeRex
 
         /// <summary>
         /// Sets the instruction type and its parameters on the shared Modbus object before handing
-        /// it to executeWriteInstruction. Both values are the boxes' last valid ones, already
-        /// clamped into UInt16 range by the TextChanged handlers, so an empty box sends its last.
+        /// it to executeWriteInstruction. Both values are the last valid ones of the boxes, which
+        /// the TextChanged handlers clamp into UInt16 range, so an empty box sends its last value.
         /// </summary>
         private void assignOneGroupModbus()
         {

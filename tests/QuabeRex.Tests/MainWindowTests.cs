@@ -178,6 +178,7 @@ namespace QuabeRex.Tests
             Assert.True(panel.ForcedMidnightRadioButtonChecked);
             Assert.True(File.Exists(panel.Schedule.SaveFileName));
         }
+
         [Fact]
         public void RegisterComboKeepsUnsavedWorkAndStaysFreeWhenASaveOrRegistrationIsCancelledAndAFullRegisterSaysSo()
         {
